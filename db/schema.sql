@@ -517,12 +517,21 @@ create table EMR_ONLINE_MONITOR (
     LEAVE_TIME     numeric
 );
 
--- 监控项目字典（MONITOR_LIMIT>0 为有时限项目；ERROR_CODE 对应缺陷项目）
+-- 监控项目字典（MONITOR_LIMIT 时限小时数，>0 为有时限项目；ERROR_CODE 对应缺陷项目；
+-- START_TYPE 0 入院开始计时，1 由自动质控医嘱 EMR_MONITOR_ORDER_DICT 的医嘱开始计时）
 create table EMR_MONITOR_ITEM_DICT (
     ITEM_CODE      varchar(50),
     ITEM_NAME      varchar(200),
     ERROR_CODE     varchar(50),
-    MONITOR_LIMIT  numeric
+    MONITOR_LIMIT  numeric,
+    START_TYPE     integer default 0
+);
+
+-- 自动质控医嘱：开出该医嘱即开始监控项目 ITEM_CODE 的时限（frmMonitorOrderDict 维护）
+create table EMR_MONITOR_ORDER_DICT (
+    ORDER_CODE     varchar(50),
+    ORDER_TEXT     varchar(200),
+    ITEM_CODE      varchar(50)
 );
 
 -- 必写病历监控项目（书写项目与缺陷项目对照）
