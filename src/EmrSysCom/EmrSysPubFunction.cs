@@ -33,12 +33,11 @@ namespace ELBEREX.EmrSysCom
         }
 
         /// <summary>
-        /// 是否整数
+        /// 是否数字（整数或小数，如费用1234.50）
         /// </summary>
         public static bool IsNum(string strValue)
         {
-            int nValue;
-            return strValue != null && Regex.IsMatch(strValue.Trim(), @"^[+-]?\d+$") && int.TryParse(strValue.Trim(), out nValue);
+            return strValue != null && Regex.IsMatch(strValue.Trim(), @"^[+-]?\d+(\.\d+)?$");
         }
 
         /// <summary>
