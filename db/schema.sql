@@ -662,3 +662,14 @@ select coalesce(d.DEPT_CODE, b.DEPT_DISCHARGE_FROM) as DEPT_CODE, e.DEPT_NAME,
   left join PATS_IN_HOSPITAL d on d.PATIENT_ID = b.PATIENT_ID and d.VISIT_ID = b.VISIT_ID
   left join DEPT_DICT e on e.DEPT_CODE = coalesce(d.DEPT_CODE, b.DEPT_DISCHARGE_FROM)
  where c.FILE_EDIT_APPLY_TIME_LIMIT < localtimestamp(0);
+
+------------------------------------------------------------------------
+-- 步骤E：统计报表
+------------------------------------------------------------------------
+
+-- 报表模板（frmEmrSysReport.setReportInfo 按 MR_CODE 读取：报表名称；列标题以逗号分隔，依次对应报表数据的列 "1".."N"）
+create table EMR_REPORT_TEMPLET_INDEX (
+    MR_CODE         varchar(50) primary key,
+    MR_NAME         varchar(200),
+    COLUMN_CAPTIONS varchar(2000)
+);

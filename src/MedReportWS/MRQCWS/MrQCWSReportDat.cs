@@ -1465,7 +1465,7 @@ namespace ELBEREX.MRQCWS
                                 drReport[iFiled[3]] = iScore.ToString();
                                 if (Convert.ToInt32(drReport[iFiled[2]].ToString()) > 0)
                                 {
-                                    drReport[iFiled[4]] = Math.Round(Convert.ToDecimal(drReport[iFiled[3]].ToString()) / Convert.ToInt32(drReport[iFiled[2]].ToString()) * 1.001m, 2);
+                                    drReport[iFiled[4]] = Math.Round(Convert.ToDecimal(drReport[iFiled[3]].ToString()) / Convert.ToInt32(drReport[iFiled[2]].ToString()) * 1.00001m, 2);
                                 }
                                 else
                                 {
@@ -1485,7 +1485,7 @@ namespace ELBEREX.MRQCWS
                                 drReporttotal[iFiled[3]] = Convert.ToDecimal(drReporttotal[iFiled[3]].ToString()) + Convert.ToDecimal(drReport[iFiled[3]].ToString());
                                 if (Convert.ToInt32(drReporttotal[iFiled[2]].ToString()) > 0)
                                 {
-                                    drReporttotal[iFiled[4]] = Math.Round(Convert.ToDecimal(drReporttotal[iFiled[3]].ToString()) / Convert.ToInt32(drReporttotal[iFiled[2]].ToString()) * 1.001m, 2);
+                                    drReporttotal[iFiled[4]] = Math.Round(Convert.ToDecimal(drReporttotal[iFiled[3]].ToString()) / Convert.ToInt32(drReporttotal[iFiled[2]].ToString()) * 1.00001m, 2);
                                 }
                                 else
                                 {

@@ -317,7 +317,7 @@ namespace ELBEREX.MRQCWS
             strSQL += " WHERE (a.PATIENT_ID = b.PATIENT_ID) ";
             strSQL += " AND (b.PATIENT_ID = c.PATIENT_ID)";
             strSQL += " AND (b.VISIT_ID = c.VISIT_ID) ";
-            strSQL += " AND (" + DBCustomFunctionUse.GetJoinString("d.PATIENT_ID", "b.PATIENT_ID") + ")";
+            strSQL += " AND (" + DBCustomFunctionUse.GetJoinString("d.PATIENT_ID", "b.PATIENT_ID") + ") AND (d.VISIT_ID = b.VISIT_ID)";
             strSQL += " AND c.OPERATING_DATE>=" + DBCustomFunctionUse.ToDate(dtStart.ToString());
             strSQL += " AND c.OPERATING_DATE<=" + DBCustomFunctionUse.ToDate(dtEnd.ToString());
             strSQL += " AND (c.OPERATION_DESC like '%" + EscapeSql(strItemName) + "%')";
@@ -345,7 +345,7 @@ namespace ELBEREX.MRQCWS
             strSQL += " WHERE (a.PATIENT_ID = b.PATIENT_ID) ";
             strSQL += " AND (b.PATIENT_ID = c.PATIENT_ID)";
             strSQL += " AND (b.VISIT_ID = c.VISIT_ID) ";
-            strSQL += " AND (" + DBCustomFunctionUse.GetJoinString("d.PATIENT_ID", "b.PATIENT_ID") + ")";
+            strSQL += " AND (" + DBCustomFunctionUse.GetJoinString("d.PATIENT_ID", "b.PATIENT_ID") + ") AND (d.VISIT_ID = b.VISIT_ID)";
             strSQL += " AND c.OPERATING_DATE>=" + DBCustomFunctionUse.ToDate(dtStart.ToString());
             strSQL += " AND c.OPERATING_DATE<=" + DBCustomFunctionUse.ToDate(dtEnd.ToString());
             strSQL += " AND (c.OPERATOR= '" + EscapeSql(strItemName) + "')";
@@ -381,7 +381,7 @@ namespace ELBEREX.MRQCWS
             strSQL += " WHERE (a.PATIENT_ID = b.PATIENT_ID) ";
             strSQL += " AND (b.PATIENT_ID = c.PATIENT_ID)";
             strSQL += " AND (b.VISIT_ID = c.VISIT_ID) ";
-            strSQL += " AND (b.PATIENT_ID = d.PATIENT_ID)";
+            strSQL += " AND (b.PATIENT_ID = d.PATIENT_ID) AND (b.VISIT_ID = d.VISIT_ID)";
             strSQL += " AND c.OPERATING_DATE>=" + DBCustomFunctionUse.ToDate(dtStart.ToString());
             strSQL += " AND c.OPERATING_DATE<=" + DBCustomFunctionUse.ToDate(dtEnd.ToString());
             strSQL += " AND (b.DEPT_DISCHARGE_FROM= '" + EscapeSql(strItemCode) + "')";
