@@ -148,18 +148,18 @@ namespace ELBEREX.MRQCWS
 
                 if (DALUse.ExecuteSql(strSql) > 0)
                 {
-                    MessageBox.Show("审批成功！");
 
                     if (dgvr.Cells["apply_user_id"].Value != null)
                     {
                         EmrSysICQ.SendMessage("机密病人查看申请提示:", dgvr.Cells["apply_user_id"].Value.ToString(), "你申请的病人ID为'" + dgvr.Cells["patient_id"].Value.ToString() + "'的机密病人的申请查看已经通过!");
                     }
-                    btnSearch_Click(null, null);
                 }
                 else
                     MessageBox.Show("审批失败!");
             
             }
+            MessageBox.Show("审批成功！");
+            btnSearch_Click(null, null);
 
         }
 

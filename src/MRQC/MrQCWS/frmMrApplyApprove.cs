@@ -367,8 +367,6 @@ namespace ELBEREX.MRQCWS
                         }
 
 
-                        MessageBox.Show("审批成功！");
-                        btnSearch_Click(null, null);
                     }
                     else
                     {
@@ -377,6 +375,8 @@ namespace ELBEREX.MRQCWS
 
                 }
             }
+            MessageBox.Show("审批成功！");
+            btnSearch_Click(null, null);
         }
 
 

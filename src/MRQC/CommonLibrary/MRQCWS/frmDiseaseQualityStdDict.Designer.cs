@@ -42,6 +42,7 @@ namespace ELBEREX.MRQCWS
             this.btnA = new System.Windows.Forms.GroupBox();
             this.btnDel = new System.Windows.Forms.Button();
             this.btnAdd = new System.Windows.Forms.Button();
+            this.btnGenICD = new System.Windows.Forms.Button();
             this.grp2 = new System.Windows.Forms.GroupBox();
             this.SERIAL_NO = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.NAME = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -141,6 +142,7 @@ namespace ELBEREX.MRQCWS
             this.btnA.Controls.Add(this.dgvICD);
             this.btnA.Controls.Add(this.btnDel);
             this.btnA.Controls.Add(this.btnAdd);
+            this.btnA.Controls.Add(this.btnGenICD);
             this.btnA.Location = new System.Drawing.Point(606, 13);
             this.btnA.Name = "btnA";
             this.btnA.Size = new System.Drawing.Size(328, 358);
@@ -167,6 +169,16 @@ namespace ELBEREX.MRQCWS
             this.btnAdd.Text = "+";
             this.btnAdd.UseVisualStyleBackColor = true;
             this.btnAdd.Click += new System.EventHandler(this.btnSave_Click);
+            // 
+            // btnGenICD
+            // 
+            this.btnGenICD.Location = new System.Drawing.Point(176, 20);
+            this.btnGenICD.Name = "btnGenICD";
+            this.btnGenICD.Size = new System.Drawing.Size(146, 23);
+            this.btnGenICD.TabIndex = 4;
+            this.btnGenICD.Text = "生成单病种对应的ICD";
+            this.btnGenICD.UseVisualStyleBackColor = true;
+            this.btnGenICD.Click += new System.EventHandler(this.btnGenICD_Click);
             // 
             // grp2
             // 
@@ -313,6 +325,7 @@ namespace ELBEREX.MRQCWS
         private System.Windows.Forms.GroupBox btnA;
         private System.Windows.Forms.Button btnDel;
         private System.Windows.Forms.Button btnAdd;
+        private System.Windows.Forms.Button btnGenICD;
         private System.Windows.Forms.GroupBox grp2;
         private System.Windows.Forms.DataGridViewTextBoxColumn SERIAL_NO1;
         private System.Windows.Forms.DataGridViewTextBoxColumn diagnosis_name;

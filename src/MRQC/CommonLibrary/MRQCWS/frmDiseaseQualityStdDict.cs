@@ -44,6 +44,12 @@ namespace ELBEREX.MRQCWS
             return "null";
         }
 
+        private static object ToRowNumber(string value)
+        {
+            string strNumber = ToSqlNumber(value);
+            return strNumber == "null" ? (object)DBNull.Value : strNumber;
+        }
+
         private void btnNew_Click(object sender, EventArgs e)
         {
             frmDiseaseQualityStdDictAdd frm = new frmDiseaseQualityStdDictAdd();
@@ -75,11 +81,11 @@ namespace ELBEREX.MRQCWS
                     r["SERIAL_NO"] = iRecord.ToString();
                     r["ICD"] = "";
                     r["NAME"] = frm.txtNAME.Text;
-                    r["CURE_RATE"] = frm.txtCURE_RATE.Text;
-                    r["AVG_IN_HOSPITAL_DAY"] = frm.txtAVG_IN_HOSPITAL_DAY.Text;
-                    r["DISEASE_QUALITY_RATE"] = frm.txtDISEASE_QUALITY_RATE.Text;
-                    r["AVG_DIAGNOSE_DAY"] = frm.txtAVG_DIAGNOSE_DAY.Text;
-                    r["AVG_FEE"] = frm.txtAVG_FEE.Text;
+                    r["CURE_RATE"] = ToRowNumber(frm.txtCURE_RATE.Text);
+                    r["AVG_IN_HOSPITAL_DAY"] = ToRowNumber(frm.txtAVG_IN_HOSPITAL_DAY.Text);
+                    r["DISEASE_QUALITY_RATE"] = ToRowNumber(frm.txtDISEASE_QUALITY_RATE.Text);
+                    r["AVG_DIAGNOSE_DAY"] = ToRowNumber(frm.txtAVG_DIAGNOSE_DAY.Text);
+                    r["AVG_FEE"] = ToRowNumber(frm.txtAVG_FEE.Text);
                     r["NAME_FOR_GEN_ICD"] = frm.txtNAME.Text;
                     m_objTable.Rows.Add(r);
                     MessageBox.Show("添加成功!");
