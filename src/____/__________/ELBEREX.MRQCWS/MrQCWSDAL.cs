@@ -1696,7 +1696,7 @@ namespace ELBEREX.MRQCWS
             strSql = strSql + " WHERE  ( c.PATIENT_ID = '" + strPatientID + "') AND  ";
             strSql = strSql + " ( c.VISIT_ID = " + nVisitID.ToString() + ") ";
             dsPatientInfo = DALUse.Query(strSql);
-            if (dsPatientInfo.Tables.Count > 0)
+            if (dsPatientInfo.Tables[0].Rows.Count > 0)
             {
                 dtbPatientInfo = dsPatientInfo.Tables[0];
             }
@@ -2036,7 +2036,7 @@ namespace ELBEREX.MRQCWS
                 strReturn = "INSERT INTO MR_FILE_INDEX_CALLBACK_STATUS(PATIENT_ID,VISIT_ID,APPLY_DATE_TIME,MR_DOCTOR_PART_STATUS,MR_BACK_DATE_TIME,PAPER_MR_RECEIVE_DATE,PAPER_MR_RECEIVE_OPER_DATE,CATALOG_DATE,PAPER_MR_RECEIVE_OPERATOR,CATALOGER,MRQC_DOCT_DATE_TIME,MRQC_DOCT_ID,PAPER_MR_RECEIVER) VALUES('";
                 strReturn = strReturn + strPatientID + "'," + nVisitID + ",";
                 strReturn = strReturn + DBCustomFunctionUse.ServerNowFunctionName() + ",";
-                strReturn = strReturn + dr["MR_DOCTOR_PART_STATUS"].ToString() + ",";
+                strReturn = strReturn + (dr["MR_DOCTOR_PART_STATUS"].ToString().Trim() == "" ? "NULL" : dr["MR_DOCTOR_PART_STATUS"].ToString()) + ",";
                 strReturn = strReturn + (dr["MR_BACK_DATE_TIME"].ToString().Trim() == "" ? "NULL" : DBCustomFunctionUse.ToDate(dr["MR_BACK_DATE_TIME"].ToString(), false, false));
                 strReturn = strReturn + ",";
                 strReturn = strReturn + (dr["PAPER_MR_RECEIVE_DATE"].ToString().Trim() == "" ? "NULL" : DBCustomFunctionUse.ToDate(dr["PAPER_MR_RECEIVE_DATE"].ToString(), false, false));
