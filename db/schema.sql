@@ -662,3 +662,33 @@ select coalesce(d.DEPT_CODE, b.DEPT_DISCHARGE_FROM) as DEPT_CODE, e.DEPT_NAME,
   left join PATS_IN_HOSPITAL d on d.PATIENT_ID = b.PATIENT_ID and d.VISIT_ID = b.VISIT_ID
   left join DEPT_DICT e on e.DEPT_CODE = coalesce(d.DEPT_CODE, b.DEPT_DISCHARGE_FROM)
  where c.FILE_EDIT_APPLY_TIME_LIMIT < localtimestamp(0);
+
+------------------------------------------------------------------------
+-- 步骤C：时限监控引擎（EMRMonitor）与EMR Web服务替代件
+------------------------------------------------------------------------
+
+-- EMR的医嘱副本（EMRMonitorModel.EmrSynchroPatOrder 经Web服务从HIS医嘱 ORDERS 同步；
+-- createPatientOnlineMonitor 据此按自动质控医嘱开始计时，frmMonitorUserExam 据此判断检查是否已开）
+create table EMR_PAT_ORDERS (
+    PATIENT_ID      varchar(50),
+    VISIT_ID        integer,
+    ORDER_CLASS     varchar(10),
+    ORDER_CODE      varchar(50),
+    ORDER_TEXT      varchar(500),
+    START_DATE_TIME timestamp(0),
+    STOP_DATE_TIME  timestamp(0)
+);
+
+-- HIS医保审批（Web服务替代件：MRCALLBACKAPPROVE 有记录返回"1"，MRCALLBACK 招回时删除即取消）
+create table INSUR_MR_APPROVE (
+    PATIENT_ID        varchar(50),
+    VISIT_ID          integer,
+    APPROVE_DATE_TIME timestamp(0)
+);
+
+-- 患者的质控缺陷分类（Web服务替代件 MRQC_ERROR_STYLE；无记录为默认分类）
+create table MRQC_VISIT_ERROR_STYLE (
+    PATIENT_ID     varchar(50),
+    VISIT_ID       integer,
+    ERROR_STYLE    varchar(10)
+);

@@ -9,7 +9,7 @@ namespace ELBEREX.EMRMonitor
     /// </summary>
     public class EMRMonitorDAL
     {
-        private static string SqlText(string strValue)
+        internal static string SqlText(string strValue)
         {
             return strValue == null ? "" : strValue.Replace("'", "''");
         }
