@@ -53,8 +53,8 @@ insert into GOAL_SETTING_TABLE (SETTINGID, SETTINGVALUE, SETTINGNAME) values
 ('20101216W001', '1', '显示运行病历质检情况选项卡'),
 -- 超时病历新建和编辑控制开关：0 关闭；1 开启（frmFileTimeOutApply 读写）
 ('20110223L001', '0', '超时病历新建和编辑控制'),
--- 缺陷提示：1 启用，缺陷列表加 ERROR_TEXT 列并可编辑提示；0 不启用（frmNewPatientErrorSend.save 总是读 ERROR_TEXT 列，取0时保存会因缺列失败，故取1）
-('20110411W001', '1', '启用缺陷提示'),
+-- 缺陷提示：1 启用，缺陷列表加 ERROR_TEXT 列，终末评分保存时可逐项填写提示；0 不启用（frmNewPatientErrorSend）
+('20110411W001', '0', '启用缺陷提示'),
 -- 预出院环节：0 按本库出院未归档病人查预出院列表；1 经接口 MRQC_DISCHARGE_ORDER_PAT 取有出院医嘱的病人（frmMrQCWSMain、UCMrQCPreDischarge）
 ('20110503W001', '0', '预出院环节使用出院医嘱接口'),
 -- 医师质控方式：0 正常模式（按书写时间、出院时间计算）；1 扫描模式（只看是否书写病历），评分窗体质量等级改为Ⅰ~Ⅴ级（MrQCWSDAL.getMRQC_TYPE）

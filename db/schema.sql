@@ -109,6 +109,7 @@ create table EMR_CATALOG_DICT (
 -- 病历模板索引（MONITOR_CODE 对应监控项目；CALL_BACK_FLAG=1 的文件招回后禁止编辑）
 create table MR_TEMPLET_INDEX (
     MR_CODE        varchar(50),
+    MR_NAME        varchar(200),
     MR_CLASS       varchar(50),
     MONITOR_CODE   varchar(50),
     CALL_BACK_FLAG integer
@@ -256,6 +257,7 @@ create table MR_FILE_INDEX (
     EDIT_DISABLE                integer,
     FILE_EDIT_APPLY_PRIORITY    integer,
     FILE_EDIT_APPLY_TIME_LIMIT  timestamp(0),
+    FILE_NAME                   varchar(200),
     primary key (PATIENT_ID, VISIT_ID, FILE_NO)
 );
 

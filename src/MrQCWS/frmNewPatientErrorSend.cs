@@ -145,7 +145,7 @@ namespace ELBEREX.MRQCWS
 
         private void btnSend_Click(object sender, EventArgs e)
         {
-            save();
+            if (m_bIsGrade) save(); else saveAndSend();
         }
 
         private void save()
@@ -225,7 +225,7 @@ namespace ELBEREX.MRQCWS
                 strSQL += " '" + SqlText(EmrSysPubVar.getUserID()) + "',";
                 strSQL += " '" + SqlText(EmrSysPubVar.getDeptCode()) + "',";
                 strSQL += " '" + SqlText(EmrSysPubVar.getDeptName()) + "', ";
-                strSQL += "'" + SqlText(drError["ERROR_TEXT"].ToString()) + "',"; 
+                strSQL += "'" + SqlText(blErrorMessText ? drError["ERROR_TEXT"].ToString() : "") + "',"; 
                 strSQL += m_strDoctorNurse.ToString() +")";
                 DALUse.ExecuteSql(strSQL);
 
