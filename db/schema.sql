@@ -662,3 +662,23 @@ select coalesce(d.DEPT_CODE, b.DEPT_DISCHARGE_FROM) as DEPT_CODE, e.DEPT_NAME,
   left join PATS_IN_HOSPITAL d on d.PATIENT_ID = b.PATIENT_ID and d.VISIT_ID = b.VISIT_ID
   left join DEPT_DICT e on e.DEPT_CODE = coalesce(d.DEPT_CODE, b.DEPT_DISCHARGE_FROM)
  where c.FILE_EDIT_APPLY_TIME_LIMIT < localtimestamp(0);
+
+------------------------------------------------------------------------
+-- 步骤H：质控标准设置中两张成对医嘱表
+------------------------------------------------------------------------
+
+-- 重要医嘱质控：开出医嘱 ORDER_CODE 须同时开医嘱 VS_ORDER_CODE（frmMonitorOrderVsOrder 维护）
+create table EMR_MONITOR_ORDER_VS_ORDER (
+    ORDER_CODE     varchar(50),
+    ORDER_TEXT     varchar(200),
+    VS_ORDER_CODE  varchar(50),
+    VS_ORDER_TEXT  varchar(200)
+);
+
+-- 诊断连带检查质控：有诊断 DIAGNOSIS_CODE 须开检查医嘱 ORDER_CODE（frmMonitorDiagVsOperOrder 维护）
+create table EMR_MONITOR_DIAG_VS_OPER_ORDER (
+    DIAGNOSIS_CODE varchar(50),
+    DIAGNOSIS_DESC varchar(200),
+    ORDER_CODE     varchar(50),
+    ORDER_TEXT     varchar(200)
+);
