@@ -42,7 +42,8 @@ namespace ELBEREX.MRQCWS
 
         private void frmGradeMr_Load(object sender, EventArgs e)
         {
-            DataTable objTableErrorType = MrQCWSDAL.getErrorTypeDict(m_strDoctorNurse, true, 0);
+            int nErrorStyle = MrQCWSDAL.getErrorStyle(m_strPatientID, m_nVisitID);//本次住院的质控缺陷分类
+            DataTable objTableErrorType = MrQCWSDAL.getErrorTypeDict(m_strDoctorNurse, true, nErrorStyle);
             frmLoadProgress objLoadProgress = new frmLoadProgress();
             objLoadProgress.setTipText("正在进行自动评分,请稍候...");
             objLoadProgress.Show();
@@ -56,6 +57,7 @@ namespace ELBEREX.MRQCWS
                 objItems.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Bottom | AnchorStyles.Right;
                 objTabPage.Controls.Add(objItems);
                 objItems.setIsGrade(true);
+                objItems.setErrorStyel(nErrorStyle);
                 objItems.setErrorDoctorNurse(m_strDoctorNurse);
                 objItems.setPatient(m_strPatientID, m_nVisitID);
                 objItems.setLoadProgressForm(objLoadProgress);
