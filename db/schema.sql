@@ -109,6 +109,7 @@ create table EMR_CATALOG_DICT (
 -- 病历模板索引（MONITOR_CODE 对应监控项目；CALL_BACK_FLAG=1 的文件招回后禁止编辑）
 create table MR_TEMPLET_INDEX (
     MR_CODE        varchar(50),
+    MR_NAME        varchar(200),
     MR_CLASS       varchar(50),
     MONITOR_CODE   varchar(50),
     CALL_BACK_FLAG integer
@@ -256,6 +257,7 @@ create table MR_FILE_INDEX (
     EDIT_DISABLE                integer,
     FILE_EDIT_APPLY_PRIORITY    integer,
     FILE_EDIT_APPLY_TIME_LIMIT  timestamp(0),
+    FILE_NAME                   varchar(200),
     primary key (PATIENT_ID, VISIT_ID, FILE_NO)
 );
 
@@ -702,4 +704,24 @@ create table MRQC_VISIT_ERROR_STYLE (
     PATIENT_ID     varchar(50),
     VISIT_ID       integer,
     ERROR_STYLE    varchar(10)
+);
+
+------------------------------------------------------------------------
+-- 步骤H：质控标准设置中两张成对医嘱表
+------------------------------------------------------------------------
+
+-- 重要医嘱质控：开出医嘱 ORDER_CODE 须同时开医嘱 VS_ORDER_CODE（frmMonitorOrderVsOrder 维护）
+create table EMR_MONITOR_ORDER_VS_ORDER (
+    ORDER_CODE     varchar(50),
+    ORDER_TEXT     varchar(200),
+    VS_ORDER_CODE  varchar(50),
+    VS_ORDER_TEXT  varchar(200)
+);
+
+-- 诊断连带检查质控：有诊断 DIAGNOSIS_CODE 须开检查医嘱 ORDER_CODE（frmMonitorDiagVsOperOrder 维护）
+create table EMR_MONITOR_DIAG_VS_OPER_ORDER (
+    DIAGNOSIS_CODE varchar(50),
+    DIAGNOSIS_DESC varchar(200),
+    ORDER_CODE     varchar(50),
+    ORDER_TEXT     varchar(200)
 );
