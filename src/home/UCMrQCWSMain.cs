@@ -742,7 +742,7 @@ namespace ELBEREX.MRQCWS
         }
         private void UCMrQCWSMain_Load(object sender, EventArgs e)
         {
-
+            LoadRecord();
         }
         //加载质控登录界面
         public void LoadRecord()
@@ -927,12 +927,11 @@ namespace ELBEREX.MRQCWS
                 {
                     for (int i = 0; i < excelData.Rows.Count; i++)
                     {
-                        strLine = strLine + (i + 1) + Convert.ToChar(9);
-                        for (int j = 1; j < excelData.Columns.Count; j++)
+                        foreach (DataGridViewColumn col in dgvDeptTotal.Columns)
                         {
-                            if (!excelData.Columns[j].ColumnName.Equals("DISPLAY_ORDER") && !excelData.Columns[j].ColumnName.Equals("DEPT_CODE"))
+                            if (col.Visible == true)
                             {
-                                strLine = strLine + excelData.Rows[i][j].ToString() + Convert.ToChar(9);
+                                strLine = strLine + excelData.Rows[i][col.DataPropertyName].ToString() + Convert.ToChar(9);
                             }
                         }
                         objStreamWriter.WriteLine(strLine);
