@@ -206,12 +206,29 @@ namespace ELBEREX.MRQCWS.Tests
             }
         }
 
+        // 报表AP0120（未按时返回病历）在科室TH01的行数
+        private static int lateReturnCount()
+        {
+            System.Collections.Hashtable ht = new System.Collections.Hashtable();
+            ht["REPORT_CODE"] = "AP0120";
+            ht["START_DATETIME"] = "2001-03-01 00:00:00";
+            ht["END_DATETIME"] = "2001-03-31 23:59:59";
+            ht["CONDITION_CODE"] = "TH01";
+            DataTable dt = new MrQCWSReportDat().fillReportDataTable(ht);
+            return dt == null ? 0 : dt.Rows.Count;
+        }
+
         [Fact]
-        public void SetMrDelayDaysTakesOnlyWholeNumbers()
+        public void SetMrDelayDaysTakesOnlyWholeNumbersAndDecidesTheLateReturns()
         {
             string strOld = single("select MR_DELAY_DAYS||','||MR_DEATH_DELAY_DAYS from HOSPITAL_CONFIG");
             try
             {
+                //出院后4天返回的生存病历：标准3天（初始数据）时算晚回，5天时不算
+                sql("insert into DEPT_DICT(DEPT_CODE,DEPT_NAME,DISPLAY_ORDER) values('TH01','测试科',1)",
+                    "insert into PAT_MASTER_INDEX(PATIENT_ID,INP_NO,NAME) values('TH05','TH05','测试患者')",
+                    "insert into PAT_VISIT(PATIENT_ID,VISIT_ID,DEPT_DISCHARGE_FROM,DISCHARGE_DATE_TIME,PAPER_MR_RECEIVE_DATE,PAPER_MR_OFFSET_DAYS,DISCHARGE_DISPOSITION) values('TH05',1,'TH01','2001-03-01','2001-03-05',4,'治愈')");
+                Assert.Equal(1, lateReturnCount());
                 frmSetMrDelayDays frm = new frmSetMrDelayDays();
                 frm.Show();
                 Assert.Equal(strOld, Modal.Field<TextBox>(frm, "txtDelayDays").Text + "," + Modal.Field<TextBox>(frm, "txtDeathDelayDays").Text);
@@ -230,9 +247,11 @@ namespace ELBEREX.MRQCWS.Tests
                 }
                 Assert.Equal("5,9", single("select MR_DELAY_DAYS||','||MR_DEATH_DELAY_DAYS from HOSPITAL_CONFIG"));
                 Assert.False(frm.Visible);
+                Assert.Equal(0, lateReturnCount());
             }
             finally
             {
+                sql("delete from PAT_VISIT where PATIENT_ID='TH05'", "delete from PAT_MASTER_INDEX where PATIENT_ID='TH05'", "delete from DEPT_DICT where DEPT_CODE='TH01'");
                 sql("update HOSPITAL_CONFIG set MR_DELAY_DAYS=" + strOld.Split(',')[0] + ",MR_DEATH_DELAY_DAYS=" + strOld.Split(',')[1]);
             }
         }
