@@ -109,6 +109,7 @@ create table EMR_CATALOG_DICT (
 -- 病历模板索引（MONITOR_CODE 对应监控项目；CALL_BACK_FLAG=1 的文件招回后禁止编辑）
 create table MR_TEMPLET_INDEX (
     MR_CODE        varchar(50),
+    MR_NAME        varchar(200),
     MR_CLASS       varchar(50),
     MONITOR_CODE   varchar(50),
     CALL_BACK_FLAG integer
@@ -446,8 +447,8 @@ create table EMR_ERROR_DETAIL (
     SEND_DEPT_CODE    varchar(50),
     SEND_DEPT_NAME    varchar(100),
     REPLY_DATE        timestamp(0),
-    ERROR_CONFIRM     integer,
-    ERROR_COMMIT      integer,
+    ERROR_CONFIRM     integer default 0,
+    ERROR_COMMIT      integer default 0,
     ERROR_REMARK      varchar(2000)
 );
 
@@ -662,3 +663,22 @@ select coalesce(d.DEPT_CODE, b.DEPT_DISCHARGE_FROM) as DEPT_CODE, e.DEPT_NAME,
   left join PATS_IN_HOSPITAL d on d.PATIENT_ID = b.PATIENT_ID and d.VISIT_ID = b.VISIT_ID
   left join DEPT_DICT e on e.DEPT_CODE = coalesce(d.DEPT_CODE, b.DEPT_DISCHARGE_FROM)
  where c.FILE_EDIT_APPLY_TIME_LIMIT < localtimestamp(0);
+
+------------------------------------------------------------------------
+-- 步骤I：病历输出申请（医师申请打印或复制病历，质控科在 frmMrExportApplyApprove 审批；STATUS 0 未审批 1 已审批）
+------------------------------------------------------------------------
+create table EMR_MR_EXPORT_APPLY (
+    PATIENT_ID         varchar(50),
+    VISIT_ID           integer,
+    APPLY_DATE_TIME    timestamp(0),
+    APPLY_USER_ID      varchar(50),
+    APPLY_USER_NAME    varchar(100),
+    APPLY_DEPT_CODE    varchar(50),
+    APPLY_TIME_LIMIT   timestamp(0),
+    APPLY_REASON       varchar(2000),
+    STATUS             integer,
+    APPROVE_DATE_TIME  timestamp(0),
+    APPROVE_USER_ID    varchar(50),
+    APPROVE_USER_NAME  varchar(100),
+    APPROVE_DEPT_CODE  varchar(50)
+);
