@@ -70,21 +70,29 @@ namespace ELBEREX.EmrSysReport
 
         private void btnExcel_Click(object sender, EventArgs e)
         {
+            exportExcel(dgvReport, m_dtReport, Convert.ToString(m_htParam["FILE_NAME"]));
+        }
+
+        /// <summary>
+        /// 表格数据导出为Excel文件（表头取表格的列标题，Tab分隔；质控统计窗体同用）
+        /// </summary>
+        public static void exportExcel(DataGridView dgv, DataTable dt, string strFileName)
+        {
             SaveFileDialog dlg = new SaveFileDialog();
             dlg.Filter = "Execl files (*.xls)|*.xls";
             dlg.RestoreDirectory = true;
-            dlg.FileName = Convert.ToString(m_htParam["FILE_NAME"]);
+            dlg.FileName = strFileName;
             dlg.Title = "导出Excel文件到";
             if (dlg.ShowDialog() != DialogResult.OK)
                 return;
             System.IO.StreamWriter objStreamWriter = new System.IO.StreamWriter(dlg.FileName, false, System.Text.Encoding.Unicode);
             string strLine = "";
-            foreach (DataGridViewColumn col in dgvReport.Columns)
+            foreach (DataGridViewColumn col in dgv.Columns)
             {
                 strLine = strLine + col.HeaderText + Convert.ToChar(9);
             }
             objStreamWriter.WriteLine(strLine);
-            foreach (DataRow dr in m_dtReport.Rows)
+            foreach (DataRow dr in dt.Rows)
             {
                 strLine = "";
                 foreach (object obj in dr.ItemArray)

@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using ELBEREX.EmrSysDAL;
+using ELBEREX.EmrSysReport;
 
 namespace ELBEREX.MRQCWS
 {
@@ -52,29 +53,7 @@ namespace ELBEREX.MRQCWS
 
         private void btnExcel_Click(object sender, EventArgs e)
         {
-            SaveFileDialog dlg = new SaveFileDialog();
-            dlg.Filter = "Execl files (*.xls)|*.xls";
-            dlg.RestoreDirectory = true;
-            dlg.Title = "导出Excel文件到";
-            if (dlg.ShowDialog() != DialogResult.OK)
-                return;
-            System.IO.StreamWriter objStreamWriter = new System.IO.StreamWriter(dlg.FileName, false, System.Text.Encoding.Unicode);
-            string strLine = "";
-            foreach (DataGridViewColumn col in dgvResult.Columns)
-            {
-                strLine = strLine + col.HeaderText + Convert.ToChar(9);
-            }
-            objStreamWriter.WriteLine(strLine);
-            foreach (DataRow dr in m_dtResult.Rows)
-            {
-                strLine = "";
-                foreach (object objValue in dr.ItemArray)
-                {
-                    strLine = strLine + objValue.ToString() + Convert.ToChar(9);
-                }
-                objStreamWriter.WriteLine(strLine);
-            }
-            objStreamWriter.Close();
+            frmEmrSysReport.exportExcel(dgvResult, m_dtResult, Text);
         }
 
         private void btnClose_Click(object sender, EventArgs e)
