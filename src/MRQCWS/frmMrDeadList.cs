@@ -60,10 +60,9 @@ namespace ELBEREX.MRQCWS
             if (dgv.SelectedRows.Count <= 0)
                 return;
             DataGridViewRow row = dgv.SelectedRows[0];
-            //待步骤F将 frmPatientEMRView 接入编译后启用
-            //frmPatientEMRView frm = new frmPatientEMRView();
-            //frm.setPatientInfo(row.Cells["PATIENT_ID"].Value.ToString(), Convert.ToInt32(row.Cells["VISIT_ID"].Value.ToString()), row.Cells["NAME"].Value.ToString());
-            //frm.ShowDialog();
+            frmPatientEMRView frm = new frmPatientEMRView();
+            frm.setPatientInfo(row.Cells["PATIENT_ID"].Value.ToString(), Convert.ToInt32(row.Cells["VISIT_ID"].Value.ToString()), row.Cells["NAME"].Value.ToString());
+            frm.ShowDialog();
         }
 
         private void dgvDeadList_CellDoubleClick(object sender, DataGridViewCellEventArgs e)

@@ -48,6 +48,20 @@ namespace ELBEREX.MRQCWS.Tests
             return list;
         }
 
+        //双击表格的一行，返回打开的病历浏览窗体的标题
+        private static string doubleClick(Form frm, string strGrid, int nRow)
+        {
+            DataGridView dgv = Modal.Field<DataGridView>(frm, strGrid);
+            dgv.ClearSelection();
+            dgv.Rows[nRow].Selected = true;
+            using (Modal modal = new Modal(Modal.Result(DialogResult.Cancel)))
+            {
+                typeof(DataGridView).GetMethod("OnCellDoubleClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .Invoke(dgv, new object[] { new DataGridViewCellEventArgs(0, nRow) });
+                return modal.Seen[0];
+            }
+        }
+
         private static void setRange(Form frm, DateTime dtStart, DateTime dtEnd)
         {
             Modal.Field<DateTimePicker>(frm, "dtpStart").Value = dtStart;
@@ -203,6 +217,7 @@ namespace ELBEREX.MRQCWS.Tests
                 Assert.Equal(new List<string> { "TI01", "TI04" }, cells(frm, "dgvDeadList", "PATIENT_ID"));
                 Assert.Equal(new List<string> { "完成", "已归档" }, cells(frm, "dgvDeadList", "MR_STATUS"));
                 Assert.Equal("测试外科", cells(frm, "dgvDeadList", "DEPT_NAME")[1]);
+                Assert.StartsWith("丁 - ", doubleClick(frm, "dgvDeadList", 1));
 
                 EmrSysPubVar.setUser("TIQC");
                 btnSearch.PerformClick();
@@ -226,6 +241,7 @@ namespace ELBEREX.MRQCWS.Tests
             {
                 frmErrorCommit frm = show<frmErrorCommit>();
                 Assert.Equal(new List<string> { "E1", "E2" }, cells(frm, "dgvError", "ERROR_CODE"));
+                Assert.StartsWith("甲 - ", doubleClick(frm, "dgvError", 0));
                 DataGridView dgvError = Modal.Field<DataGridView>(frm, "dgvError");
                 dgvError.ClearSelection();
                 dgvError.Rows[cells(frm, "dgvError", "ERROR_CODE").IndexOf("E2")].Selected = true;
