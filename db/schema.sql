@@ -448,8 +448,8 @@ create table EMR_ERROR_DETAIL (
     SEND_DEPT_CODE    varchar(50),
     SEND_DEPT_NAME    varchar(100),
     REPLY_DATE        timestamp(0),
-    ERROR_CONFIRM     integer,
-    ERROR_COMMIT      integer,
+    ERROR_CONFIRM     integer default 0,
+    ERROR_COMMIT      integer default 0,
     ERROR_REMARK      varchar(2000)
 );
 
@@ -724,4 +724,23 @@ create table EMR_MONITOR_DIAG_VS_OPER_ORDER (
     DIAGNOSIS_DESC varchar(200),
     ORDER_CODE     varchar(50),
     ORDER_TEXT     varchar(200)
+);
+
+------------------------------------------------------------------------
+-- 步骤I：病历输出申请（医师申请打印或复制病历，质控科在 frmMrExportApplyApprove 审批；STATUS 0 未审批 1 已审批）
+------------------------------------------------------------------------
+create table EMR_MR_EXPORT_APPLY (
+    PATIENT_ID         varchar(50),
+    VISIT_ID           integer,
+    APPLY_DATE_TIME    timestamp(0),
+    APPLY_USER_ID      varchar(50),
+    APPLY_USER_NAME    varchar(100),
+    APPLY_DEPT_CODE    varchar(50),
+    APPLY_TIME_LIMIT   timestamp(0),
+    APPLY_REASON       varchar(2000),
+    STATUS             integer,
+    APPROVE_DATE_TIME  timestamp(0),
+    APPROVE_USER_ID    varchar(50),
+    APPROVE_USER_NAME  varchar(100),
+    APPROVE_DEPT_CODE  varchar(50)
 );
