@@ -84,6 +84,13 @@ values ('admin', '质控管理员', 'ADMIN', '0101', 'admin');
 insert into EMR_USER_STATION (USER_ID, STATION_NAME, AUTHORITY)
 values ('admin', 'MRQCWS', 0);
 
+-- 工作站菜单权限：主窗口设计时隐藏或禁用的菜单项与按钮，对质控科主任（权限0）显示并启用
+insert into EMR_STATION_MENU (STATION_NAME, AUTHORITY, ITEM_NAME, VISIBLE, ENABLED) values
+('MRQCWS', 0, '随机抽查ToolStripMenuItem', 1, 1),
+('MRQCWS', 0, 'ToolStripMenuItemVip', 1, 1),
+('MRQCWS', 0, '医技报告单书写质量监控ToolStripMenuItem', 1, 1),
+('MRQCWS', 0, 'toolStripButton1死亡病病例', 1, 1);
+
 ------------------------------------------------------------------------
 -- 步骤E：统计报表模板（主窗口 openReportForm 打开的每个报表编码一行；名称取自菜单，
 --        列标题按 MrQCWSReportDat.fillReportDataTable 各分支填写的列；AP0102 只填序号和科室）

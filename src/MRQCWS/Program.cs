@@ -41,6 +41,7 @@ namespace ELBEREX.MRQCWS
                 ((EMRDynamicFormInterface)Activator.CreateInstance(formType)).LoadForm(true);
                 return;
             }
+            Application.Run(new frmMrQCWSMain());
         }
     }
 }
