@@ -158,27 +158,32 @@ namespace ELBEREX.EmrSysCom
         /// </summary>
         public static void LoadMenuByRole(MenuStrip menu)
         {
-            foreach (DataRow dr in getStationMenu().Rows)
-            {
-                ToolStripItem[] items = menu.Items.Find(dr["ITEM_NAME"].ToString(), true);
-                foreach (ToolStripItem item in items)
-                {
-                    setItemByRole(item, dr);
-                }
-            }
+            LoadToolButtonByRole(menu);
         }
 
         /// <summary>
-        /// 按本工作站的用户权限设置工具栏按钮
+        /// 按本工作站的用户权限设置工具栏按钮及各级菜单项
         /// </summary>
         public static void LoadToolButtonByRole(ToolStrip toolStrip)
         {
-            foreach (DataRow dr in getStationMenu().Rows)
+            DataTable dtMenu = getStationMenu();
+            if (dtMenu.Rows.Count > 0)
             {
-                ToolStripItem[] items = toolStrip.Items.Find(dr["ITEM_NAME"].ToString(), true);
-                foreach (ToolStripItem item in items)
+                setItemsByRole(toolStrip.Items, dtMenu);
+            }
+        }
+
+        private static void setItemsByRole(ToolStripItemCollection items, DataTable dtMenu)
+        {
+            foreach (ToolStripItem item in items)
+            {
+                foreach (DataRow dr in dtMenu.Select("ITEM_NAME='" + item.Name.Replace("'", "''") + "'"))
                 {
                     setItemByRole(item, dr);
+                }
+                if (item is ToolStripDropDownItem)
+                {
+                    setItemsByRole(((ToolStripDropDownItem)item).DropDownItems, dtMenu);
                 }
             }
         }

@@ -742,7 +742,7 @@ namespace ELBEREX.MRQCWS
         }
         private void UCMrQCWSMain_Load(object sender, EventArgs e)
         {
-            LoadRecord();
+
         }
         //加载质控登录界面
         public void LoadRecord()
@@ -1022,6 +1022,7 @@ namespace ELBEREX.MRQCWS
         public void SetUserRole(Int32 iRole)
         {
             iMnRole = iRole;
+            LoadRecord();
         }
 
     }

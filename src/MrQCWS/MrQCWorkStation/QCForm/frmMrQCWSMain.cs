@@ -685,10 +685,6 @@ namespace ELBEREX.MRQCWS
                 return;
             }
             mydView.BindingContext[mydView.DataSource].SuspendBinding();
-            foreach (DataGridViewRow dr in mydView.Rows)
-            {
-                dr.Visible = false;
-            }
             //创建集合存储生成的数
             List<int> list = new List<int>();
             Random random = new Random();
@@ -709,6 +705,12 @@ namespace ELBEREX.MRQCWS
                 {
                     list.Add(myRadom);
                 }
+            }
+            //当前行须保留可见（mono不允许隐藏数据源当前位置的行）
+            mydView.BindingContext[mydView.DataSource].Position = list[0];
+            foreach (DataGridViewRow dr in mydView.Rows)
+            {
+                dr.Visible = list.Contains(dr.Index);
             }
             foreach (int i in list)
             {
