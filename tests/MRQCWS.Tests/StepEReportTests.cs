@@ -28,7 +28,7 @@ insert into PAT_MASTER_INDEX (PATIENT_ID,INP_NO,NAME,SEX,DATE_OF_BIRTH) values
 insert into PAT_VISIT (PATIENT_ID,VISIT_ID,ADMISSION_DATE_TIME,DISCHARGE_DATE_TIME,DEPT_ADMISSION_TO,DEPT_DISCHARGE_FROM,DISCHARGE_DISPOSITION,
  DOCTOR_IN_CHARGE,DOCTOR_OF_CONTROL_QUALITY,TOTAL_PAYMENTS,AUTOPSY_INDICATOR,EMER_TREAT_TIMES,MR_QUALITY,MR_SCORE,MRQC_DOCT_ID,MRQC_DOCT_DATE_TIME,
  PAPER_MR_RECEIVE_DATE,PAPER_MR_OFFSET_DAYS) values
- ('TE0001',1,'2001-02-01 08:00','2001-02-10 10:00','TE01','TE01','正常','测试医生甲','测试质控员',1000,0,2,'甲',95,'TE02','2001-02-16','2001-02-15',5),
+ ('TE0001',1,'2001-02-01 08:00','2001-02-10 10:00','TE01','TE01','正常','测试医生甲','测试质控员',1250.50,0,2,'甲',95,'TE02','2001-02-16','2001-02-15',5),
  ('TE0002',1,'2001-02-03 09:00','2001-02-20 10:00','TE01','TE01','死亡','测试医生甲',null,null,1,0,'丙',60,'TE02','2001-02-23','2001-02-22',2),
  ('TE0003',1,'2001-01-20 08:00','2001-02-01 12:00','TE02','TE02','正常','测试医生乙',null,null,0,0,null,null,null,null,null,null),
  ('TE0003',2,'2001-02-05 08:00','2001-02-14 10:00','TE02','TE02','正常','测试医生乙',null,800,0,0,'乙',88,null,null,'2001-02-18',4);
@@ -37,7 +37,7 @@ insert into DIAGNOSIS values ('TE0001',1,'3',1,'测试肺炎','好转');
 insert into DIAGNOSTIC_CATEGORY values ('TE0001',1,'3',1,'TE.01');
 insert into EMR_DISEASE_QUALITY_STD (SERIAL_NO,NAME) values (9901,'测试单病种');
 insert into EMR_DISEASE_QUALITY_STD_ICD values (9901,'TE.01','测试肺炎');
-insert into MEDICAL_COSTS values ('TE0001',1,'A',200),('TE0001',1,'B',100);
+insert into MEDICAL_COSTS values ('TE0001',1,'A',250.10),('TE0001',1,'B',125.05);
 insert into OPERATION values ('TE0003',2,1,'TE.OP','测试阑尾切除术','测试医生乙','2001-02-07 09:00');
 insert into EMR_FIRST_PAGE_GRADE (PATIENT_ID,VISIT_ID,SEND_DATE,ERROR_TYPE_CODE,ERROR_CODE,ERROR_NAME,ERROR_STANDARD,ERROR_TOTAL_SCORE,SCORE_TYPE_FLAG) values
  ('TE0001',1,'2001-02-16','A','TEA1','测试首页缺项','乙级',2,3),('TE0001',1,'2001-02-16','B','TEB1','测试病程缺项',null,3,3),
@@ -91,7 +91,7 @@ insert into MR_FILE_INDEX_EDIT_APPLY (PATIENT_ID,VISIT_ID,FILE_NO,APPLY_DATE_TIM
         [InlineData("AP0108", null, "TE0002", 9, "17")]                 // 死亡病例住院天数
         [InlineData("AP0109", null, "TE0001", 9, "9")]                  // 抢救病例住院天数
         [InlineData("AP0116", null, "TE0003", 9, "12")]                 // 2月1日出院者住院天数
-        [InlineData("AP0117", null, "测试单病种", 12, "30.0")]           // 药费300/住院费1000
+        [InlineData("AP0117", null, "测试单病种", 12, "30.0")]           // 药费375.15/住院费1250.50
         [InlineData("AP0118", null, "测试内科", 13, "1")]               // 迟交：生存超3天算，死亡2天不算
         [InlineData("AP0119", null, "测试医生甲", 3, "2")]              // 医师出院人数
         [InlineData("AP0120", "", "TE0001", 6, "2")]                    // 全部科室；超期天数5-3
