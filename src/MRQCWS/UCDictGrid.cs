@@ -66,6 +66,7 @@ namespace ELBEREX.MRQCWS
             this.dgvDict.MultiSelect = false;
             this.dgvDict.TabIndex = 0;
             this.dgvDict.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvDict_CellDoubleClick);
+            this.dgvDict.CellBeginEdit += new System.Windows.Forms.DataGridViewCellCancelEventHandler(this.dgvDict_CellBeginEdit);
             this.dgvDict.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(this.dgvDict_DataError);
             // 
             // panelButton
@@ -364,6 +365,7 @@ namespace ELBEREX.MRQCWS
             codeStruc vCD = EmrSysPubFunction.openCodeInput(m_strCodeDict, "");
             if (vCD.codename.Length > 0)
             {
+                dgvDict.EndEdit();  //先结束单元格编辑，免得编辑框中的旧文本在保存时写回
                 DataRowView drv = (DataRowView)dgvDict.Rows[e.RowIndex].DataBoundItem;
                 drv[m_strCodeColumn] = vCD.codeitem;
                 if (m_strNameColumn.Length > 0)
@@ -372,6 +374,15 @@ namespace ELBEREX.MRQCWS
                 }
                 drv.EndEdit();
             }
+        }
+
+        /// <summary>
+        /// 选代码的列单击时不进入编辑（单击当前单元格即开始编辑，双击的第二下落在编辑框上，打不开代码选择）；输入或F2仍可编辑
+        /// </summary>
+        private void dgvDict_CellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)
+        {
+            string strName = dgvDict.Columns[e.ColumnIndex].Name;
+            e.Cancel = m_strCodeDict.Length > 0 && Control.MouseButtons != MouseButtons.None && (strName == m_strCodeColumn || strName == m_strNameColumn);
         }
 
         private void dgvDict_DataError(object sender, DataGridViewDataErrorEventArgs e)

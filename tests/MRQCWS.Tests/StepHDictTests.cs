@@ -267,6 +267,43 @@ namespace ELBEREX.MRQCWS.Tests
                 "insert into EMR_ERROR_DICT(ERROR_CODE,ERROR_NAME,IS_CHECK_ERROR) values('" + strErrorCode + "','" + strItemName + "',1)", PATIENT_SQL);
         }
 
+        // 双击当前行的第一列（代码列），在代码选择中按输入码选定
+        private static void pickCode(UCDictGrid uc, string strInputCode)
+        {
+            using (new Modal(f =>
+            {
+                Modal.Field<TextBox>(f, "txtInputCode").Text = strInputCode;
+                Modal.Field<Button>(f, "btnOK").PerformClick();
+            }))
+            {
+                typeof(DataGridView).GetMethod("OnCellDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(rows(uc), new object[] { new DataGridViewCellEventArgs(0, rows(uc).CurrentRow.Index) });
+            }
+        }
+
+        [Fact]
+        public void PickedCodeAndNameStayWhenTheCellWasBeingEdited()
+        {
+            frmMonitorDiagnoseVsOrder frm = new frmMonitorDiagnoseVsOrder();
+            sql("insert into DIAGNOSIS_DICT(DIAGNOSIS_CODE,DIAGNOSIS_NAME,INPUT_CODE) values('TH9.03','测试糖尿病酮症','THTNB')");
+            try
+            {
+                frm.Show();
+                UCDictGrid uc = grid(frm, "ucMaster");
+                add(uc, "DIAGNOSIS_CODE", "TH1%", "DIAGNOSIS_DESC", "TNB", "CLINIC_ITEM_CODE", "THK3");
+                rows(uc).CurrentCell = rows(uc).CurrentRow.Cells["DIAGNOSIS_CODE"];
+                rows(uc).BeginEdit(true);
+                pickCode(uc, "THTNB");
+                save(uc);
+                Assert.Equal("TH9.03 测试糖尿病酮症", single("select DIAGNOSIS_CODE || ' ' || DIAGNOSIS_DESC from EMR_MONITOR_DIAGNOSE_VS_ORDER where CLINIC_ITEM_CODE='THK3'"));
+            }
+            finally
+            {
+                frm.Close();
+                sql("delete from DIAGNOSIS_DICT where DIAGNOSIS_CODE like 'TH%'", "delete from EMR_MONITOR_DIAGNOSE_VS_ORDER where DIAGNOSIS_CODE like 'TH%'");
+            }
+        }
+
         [Fact]
         public void DiagnosisRuleReportsTheMissingExam()
         {
@@ -279,15 +316,7 @@ namespace ELBEREX.MRQCWS.Tests
                 frm.Show();
                 UCDictGrid uc = grid(frm, "ucMaster");
                 click(uc, "btnNew");
-                using (new Modal(f =>
-                {
-                    Modal.Field<TextBox>(f, "txtInputCode").Text = "THGXY";
-                    Modal.Field<Button>(f, "btnOK").PerformClick();
-                }))
-                {
-                    typeof(DataGridView).GetMethod("OnCellDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic)
-                        .Invoke(rows(uc), new object[] { new DataGridViewCellEventArgs(0, rows(uc).CurrentRow.Index) });
-                }
+                pickCode(uc, "THGXY");
                 Assert.Equal("测试高血压", rows(uc).CurrentRow.Cells["DIAGNOSIS_DESC"].Value);
                 set(uc, "DIAGNOSIS_CODE", "TH9%", "CLINIC_ITEM_CODE", "THK1");
                 save(uc);
