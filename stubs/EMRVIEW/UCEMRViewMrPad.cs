@@ -71,13 +71,20 @@ namespace ELBEREX.EMRVIEW
         }
 
         /// <summary>
-        /// 打印病历
+        /// 打印病历（没有打印机等打印错误以消息框提示）
         /// </summary>
         public void PadPrint(short nFlag)
         {
             m_nPrintLine = 0;
             printMr.DocumentName = m_strTopic;
-            printMr.Print();
+            try
+            {
+                printMr.Print();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show("打印失败：" + ex.Message);
+            }
         }
 
         private void printMr_PrintPage(object sender, PrintPageEventArgs e)
