@@ -44,7 +44,7 @@ namespace ELBEREX.MRQCWS.Tests
                 f.Close();
             }
             List<string> listSQL = new List<string>();
-            foreach (string strTable in new string[] { "PAT_MASTER_INDEX", "PAT_VISIT", "MR_ON_LINE", "EMR_ERROR_DETAIL_MASTER", "EMR_ERROR_DETAIL", "EMR_FIRST_PAGE_GRADE", "EMR_ONLINE_MONITOR", "MR_FILE_INDEX" })
+            foreach (string strTable in new string[] { "PAT_MASTER_INDEX", "PAT_VISIT", "MR_ON_LINE", "MR_ON_LINE_COMMIT", "EMR_ERROR_DETAIL_MASTER", "EMR_ERROR_DETAIL", "EMR_FIRST_PAGE_GRADE", "EMR_ONLINE_MONITOR", "MR_FILE_INDEX" })
             {
                 listSQL.Add("delete from " + strTable + " where PATIENT_ID like 'TF%'");
             }
@@ -151,6 +151,28 @@ namespace ELBEREX.MRQCWS.Tests
                     Assert.Contains("1 项超时", modal.Seen[0]);
                 }
                 Assert.Equal("本次质控未发现新问题", single("select ERROR_REMARK from EMR_ERROR_DETAIL_MASTER where PATIENT_ID='TF02' and SCORE='100'"));
+            }
+            finally
+            {
+                clean();
+            }
+        }
+
+        [Fact]
+        public void NoNewDefectIsConfirmedForACommittedRecord()
+        {
+            try
+            {
+                insertPatient("TF07", 0);
+                DALUse.ExecuteSqlTran(new string[] {
+                    "insert into MR_ON_LINE_COMMIT select * from MR_ON_LINE where PATIENT_ID='TF07'",
+                    "delete from MR_ON_LINE where PATIENT_ID='TF07'" });
+                frmPatientEMRView frm = openView("TF07", true);
+                using (new Modal(Modal.Result(DialogResult.Yes)))
+                {
+                    clickTool(frm, "toolButtonCheck");
+                }
+                Assert.Equal("TFDOC TF01 本次质控未发现新问题", single("select DOCTOR_ID || ' ' || DEPT_CODE || ' ' || ERROR_REMARK from EMR_ERROR_DETAIL_MASTER where PATIENT_ID='TF07'"));
             }
             finally
             {

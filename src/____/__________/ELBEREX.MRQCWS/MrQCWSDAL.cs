@@ -1664,6 +1664,11 @@ namespace ELBEREX.MRQCWS
             strSql = strSql + " ( c.VISIT_ID = " + nVisitID.ToString() + ") ";
             strSql = strSql + " order by c.request_date_time desc ";
             dsPatientInfo = DALUse.Query(strSql);
+            if (dsPatientInfo.Tables[0].Rows.Count == 0)
+            {
+                //已提交（已签收未归档）的病历不在MR_ON_LINE中，取MR_ON_LINE_COMMIT
+                dsPatientInfo = DALUse.Query(strSql.Replace("MR_ON_LINE c", "MR_ON_LINE_COMMIT c"));
+            }
             if (dsPatientInfo.Tables.Count > 0)
             {
                 dtbPatientInfo = dsPatientInfo.Tables[0];
