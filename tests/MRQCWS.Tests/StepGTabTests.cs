@@ -169,6 +169,11 @@ namespace ELBEREX.MRQCWS.Tests
                 setDept(ucPre);
                 Modal.Field<Button>(ucPre, "btnSearch").PerformClick();
                 Assert.Equal(new[] { "TG13" }, column(Modal.Field<DataGridView>(ucPre, "dgvPatientList"), "PATIENT_ID"));
+
+                //科室没有出院医嘱的患者：列表为空（不是全部未提交的病历）
+                DALUse.ExecuteSql("delete from ORDERS where PATIENT_ID='TG13'");
+                Modal.Field<Button>(ucPre, "btnSearch").PerformClick();
+                Assert.Empty(column(Modal.Field<DataGridView>(ucPre, "dgvPatientList"), "PATIENT_ID"));
             }
             finally
             {

@@ -188,6 +188,10 @@ namespace ELBEREX.MRQCWS
                 {
                     strSQLSTemp += " and b.PATIENT_ID" + EMRDB.DBCustomFunctionUse.GetStringJoinOperate() + "b.VISIT_ID IN " + strPVisit;
                 }
+                else
+                {
+                    strSQLSTemp += " and 1=0 ";//没有出院医嘱的患者
+                }
                 
             }
             strSQLSTemp += " ORDER BY  b.DISCHARGE_DATE_TIME";
