@@ -117,7 +117,10 @@ namespace ELBEREX.MRQCWS
                     sqlArray[1] = "delete from emr_disease_quality_std_icd where serial_no=" + dgvDict.SelectedRows[0].Cells["serial_no"].Value.ToString();
                     if (DALUse.ExecuteSqlTran(sqlArray))
                     {
-                        dgvDict.Rows.RemoveAt(dgvDict.SelectedRows[0].Index);
+                        DataRow r = ((DataRowView)dgvDict.SelectedRows[0].DataBoundItem).Row;
+                        dgvDict.CurrentCell = null;//先取消当前行：mono删除绑定的当前行时按已变的数据选下一行
+                        m_objTable.Rows.Remove(r);
+                        m_dtICD.Rows.Clear();
                         MessageBox.Show("删除成功!");
                     }
                 }
