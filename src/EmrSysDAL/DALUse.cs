@@ -34,14 +34,26 @@ namespace ELBEREX.EmrSysDAL
         }
 
         /// <summary>
-        /// 执行查询语句，返回DataSet（总有Tables[0]）
+        /// 给命令加上参数：语句中的 @p0、@p1… 依次取 cmdParms 的值（null为空值）
         /// </summary>
-        public static DataSet Query(string SQLString)
+        private static void addParameters(NpgsqlCommand cmd, object[] cmdParms)
+        {
+            for (int i = 0; i < cmdParms.Length; i++)
+            {
+                cmd.Parameters.AddWithValue("p" + i, cmdParms[i] ?? DBNull.Value);
+            }
+        }
+
+        /// <summary>
+        /// 执行查询语句，返回DataSet（总有Tables[0]）；cmdParms 为语句中 @p0、@p1… 的值
+        /// </summary>
+        public static DataSet Query(string SQLString, params object[] cmdParms)
         {
             DataSet ds = new DataSet();
             using (NpgsqlConnection conn = openConnection())
             using (NpgsqlDataAdapter da = new NpgsqlDataAdapter(SQLString, conn))
             {
+                addParameters(da.SelectCommand, cmdParms);
                 da.Fill(ds);
             }
             if (ds.Tables.Count == 0)
@@ -60,13 +72,14 @@ namespace ELBEREX.EmrSysDAL
         }
 
         /// <summary>
-        /// 执行查询，返回第一行第一列（无记录或为空时返回null）
+        /// 执行查询，返回第一行第一列（无记录或为空时返回null）；cmdParms 为语句中 @p0、@p1… 的值
         /// </summary>
-        public static object GetSingle(string SQLString)
+        public static object GetSingle(string SQLString, params object[] cmdParms)
         {
             using (NpgsqlConnection conn = openConnection())
             using (NpgsqlCommand cmd = new NpgsqlCommand(SQLString, conn))
             {
+                addParameters(cmd, cmdParms);
                 object obj = cmd.ExecuteScalar();
                 if (obj == null || obj == DBNull.Value)
                 {
@@ -77,21 +90,23 @@ namespace ELBEREX.EmrSysDAL
         }
 
         /// <summary>
-        /// 执行SQL语句，返回影响的记录数
+        /// 执行SQL语句，返回影响的记录数；cmdParms 为语句中 @p0、@p1… 的值
         /// </summary>
-        public static int ExecuteSql(string SQLString)
+        public static int ExecuteSql(string SQLString, params object[] cmdParms)
         {
             using (NpgsqlConnection conn = openConnection())
             using (NpgsqlCommand cmd = new NpgsqlCommand(SQLString, conn))
             {
+                addParameters(cmd, cmdParms);
                 return cmd.ExecuteNonQuery();
             }
         }
 
         /// <summary>
-        /// 在一个事务中执行多条SQL语句（空语句跳过），成功提交返回true，失败回滚返回false
+        /// 在一个事务中执行多条SQL语句（空语句跳过），成功提交返回true，失败回滚返回false；
+        /// cmdParms 为各语句中 @p0、@p1… 的值
         /// </summary>
-        public static bool ExecuteSqlTran(string[] SQLStringList)
+        public static bool ExecuteSqlTran(string[] SQLStringList, params object[] cmdParms)
         {
             using (NpgsqlConnection conn = openConnection())
             using (NpgsqlTransaction tx = conn.BeginTransaction())
@@ -106,6 +121,7 @@ namespace ELBEREX.EmrSysDAL
                         }
                         using (NpgsqlCommand cmd = new NpgsqlCommand(strSql, conn, tx))
                         {
+                            addParameters(cmd, cmdParms);
                             cmd.ExecuteNonQuery();
                         }
                     }
