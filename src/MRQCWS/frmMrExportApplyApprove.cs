@@ -59,9 +59,11 @@ namespace ELBEREX.MRQCWS
         //审批签名
         private bool verifyUser()
         {
-            frmUserVerify frm = new frmUserVerify();
-            frm.setTitle("病历输出审批签名");
-            return frm.ShowDialog() == DialogResult.OK;
+            using (frmUserVerify frm = new frmUserVerify())
+            {
+                frm.setTitle("病历输出审批签名");
+                return frm.ShowDialog() == DialogResult.OK;
+            }
         }
 
         //批准一份申请并通知申请人

@@ -58,29 +58,24 @@ namespace ELBEREX.MRQCWS
             strSql = strSql + " a.PATIENT_ID=b.PATIENT_ID  AND ";
             strSql = strSql + " a.APPLY_DEPT_CODE=e.DEPT_CODE ";
             strSql = strSql + " and (a.PATIENT_ID=f.PATIENT_ID and a.VISIT_ID=f.VISIT_ID) ";
-            bool bP = false;
             if (this.txtDept.Tag!=null && this.txtDept.Tag.ToString().Length > 0)
             {
                 strSql = strSql + " AND e.DEPT_CODE='" + SqlText(this.txtDept.Tag.ToString()) + "' ";
-                bP = true;
             }
-            if (bP)
+            if (m_strStation == "MRQCWS")
             {
-                if (m_strStation == "MRQCWS")
+                int iUserAuthority = EmrSysCom.EmrSysPubFunction.getUserAuthority();
+                if (iUserAuthority > 0)
                 {
-                    int iUserAuthority = EmrSysCom.EmrSysPubFunction.getUserAuthority();
-                    if (iUserAuthority > 0)
+                    if (iUserAuthority == 2)
                     {
-                        if (iUserAuthority == 2)
-                        {
-                            strSql = strSql + " AND a.MR_DOCT_NURSE_FLAG=1 ";
-                        }
-                        if (iUserAuthority == 3)
-                        {
-                            strSql = strSql + " AND a.MR_DOCT_NURSE_FLAG=2 ";
-                        }
-                        strSql = strSql + " AND  (e.DEPT_CODE in(select user_dept from user_dept where user_id='" + SqlText(EmrSysCom.EmrSysPubVar.getUserID()) + "') ) ";
+                        strSql = strSql + " AND a.MR_DOCT_NURSE_FLAG=1 ";
                     }
+                    if (iUserAuthority == 3)
+                    {
+                        strSql = strSql + " AND a.MR_DOCT_NURSE_FLAG=2 ";
+                    }
+                    strSql = strSql + " AND  (e.DEPT_CODE in(select user_dept from user_dept where user_id='" + SqlText(EmrSysCom.EmrSysPubVar.getUserID()) + "') ) ";
                 }
             }
             if ((this.dtpStart.Text.Length > 0) && (this.dtpEnd.Text.Length > 0))
@@ -178,7 +173,9 @@ namespace ELBEREX.MRQCWS
 
                 EmrSysCom.frmUserVerify frmUVerify = new EmrSysCom.frmUserVerify();
                 frmUVerify.setTitle("病历开放审批签名");
-                if (frmUVerify.ShowDialog() == DialogResult.OK)
+                DialogResult drVerify = frmUVerify.ShowDialog();
+                frmUVerify.Dispose();
+                if (drVerify == DialogResult.OK)
                 {
                     DateTime timeServerNow = EmrSysCom.EmrSysPubFunction.getServerNow();
                     string[] sbSql = {
@@ -308,7 +305,9 @@ namespace ELBEREX.MRQCWS
         {
             EmrSysCom.frmUserVerify frmUVerify = new EmrSysCom.frmUserVerify();
             frmUVerify.setTitle("病历开放审批签名");
-            if (frmUVerify.ShowDialog() != DialogResult.OK)
+            DialogResult drVerify = frmUVerify.ShowDialog();
+            frmUVerify.Dispose();
+            if (drVerify != DialogResult.OK)
             {
                 return;
             }
@@ -325,7 +324,7 @@ namespace ELBEREX.MRQCWS
                 if (dgr.Cells["STATUS"].Value != null
                 && dgr.Cells["STATUS"].Value.ToString() == "1")
                 {
-                    break;
+                    continue;
                 }
                 else
                 {
@@ -429,13 +428,19 @@ namespace ELBEREX.MRQCWS
 
                 EmrSysCom.frmUserVerify frmUVerify = new EmrSysCom.frmUserVerify();
                 frmUVerify.setTitle("病历招回作废签名");
-                if (frmUVerify.ShowDialog() == DialogResult.OK)
+                DialogResult drVerify = frmUVerify.ShowDialog();
+                frmUVerify.Dispose();
+                if (drVerify == DialogResult.OK)
                 {
                     string strSql = "delete from MR_FILE_INDEX_CALLBACK ";
                     strSql = strSql + " where PATIENT_ID='" + SqlText(dgr.Cells["PATIENT_ID"].Value.ToString()) + "' ";
                     strSql = strSql + " and VISIT_ID=" + Convert.ToInt32(dgr.Cells["VISIT_ID"].Value.ToString()) + "";
                     strSql = strSql + " and APPLY_DATE_TIME=" + EmrSysDAL.DBCustomFunctionUse.ToDate(dgr.Cells["APPLY_DATE_TIME"].Value.ToString(), false, false);
-                    EmrSysDAL.DALUse.ExecuteSql(strSql);
+                    if (EmrSysDAL.DALUse.ExecuteSql(strSql) <= 0)
+                    {
+                        MessageBox.Show("作废失败！");
+                        return;
+                    }
                     MessageBox.Show("申请已被作废！");
                     if (dgr.Cells["apply_user_id"].Value != null)
                     {

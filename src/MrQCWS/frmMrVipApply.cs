@@ -129,6 +129,7 @@ namespace ELBEREX.MRQCWS
 
         private void btnCheckAll_Click(object sender, EventArgs e)
         {
+            bool blApproved = false, blFailed = false;
             foreach (DataGridViewRow dgvr in this.dgvMrOpenApply.Rows)
             {
                 if (dgvr.Cells["STATUS"].Value != null && dgvr.Cells["STATUS"].Value.ToString() == "1")
@@ -148,17 +149,20 @@ namespace ELBEREX.MRQCWS
 
                 if (DALUse.ExecuteSql(strSql) > 0)
                 {
-
+                    blApproved = true;
                     if (dgvr.Cells["apply_user_id"].Value != null)
                     {
                         EmrSysICQ.SendMessage("机密病人查看申请提示:", dgvr.Cells["apply_user_id"].Value.ToString(), "你申请的病人ID为'" + dgvr.Cells["patient_id"].Value.ToString() + "'的机密病人的申请查看已经通过!");
                     }
                 }
                 else
+                {
                     MessageBox.Show("审批失败!");
-            
+                    blFailed = true;
+                }
             }
-            MessageBox.Show("审批成功！");
+            if (blApproved && !blFailed)
+                MessageBox.Show("审批成功！");
             btnSearch_Click(null, null);
 
         }

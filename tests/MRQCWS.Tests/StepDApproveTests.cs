@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using ELBEREX.EmrSysCom;
@@ -38,7 +39,9 @@ namespace ELBEREX.MRQCWS.Tests
             exec("delete from DEPT_DICT where DEPT_CODE like 'TD%'", "delete from EMR_ICQ_MESSAGE where TO_USER_ID like 'TD%'",
                 "delete from EMR_CATALOG_DICT where CATALOG_CODE like 'TD%'", "delete from USERS where USER_ID like 'TD%'",
                 "delete from EMR_MONITOR_ITEM_DICT where ITEM_CODE like 'TD%'", "delete from DIAGNOSIS_DICT where DIAGNOSIS_CODE like 'TD%'",
-                "delete from EMR_DISEASE_QUALITY_STD_ICD where DIAGNOSIS_CODE like 'TD%'", "delete from EMR_DISEASE_QUALITY_STD where NAME like 'TD%'");
+                "delete from EMR_DISEASE_QUALITY_STD_ICD where DIAGNOSIS_CODE like 'TD%'", "delete from EMR_DISEASE_QUALITY_STD where NAME like 'TD%'",
+                "delete from USER_DEPT where USER_ID like 'TD%'");
+            Assert.True(EmrSysPubVar.setUser("admin"));
             if (nPatients == 0) return;
             exec("insert into DEPT_DICT(DEPT_CODE,DEPT_NAME,OUTP_OR_INP) values('TD01','测试科',1)",
                 "insert into USERS(USER_ID,USER_NAME) values('TD01','测试医生')");
@@ -47,7 +50,6 @@ namespace ELBEREX.MRQCWS.Tests
                 exec("insert into PAT_MASTER_INDEX(PATIENT_ID,INP_NO,NAME,SEX) values('TD0" + i + "','TD0" + i + "','测试患者" + i + "','男')",
                     "insert into PAT_VISIT(PATIENT_ID,VISIT_ID,INP_NO,CHARGE_TYPE,MR_DOCTOR_PART_STATUS,CATALOG_DATE) values('TD0" + i + "',1,'TD0" + i + "','自费',1,localtimestamp(0))");
             }
-            Assert.True(EmrSysPubVar.setUser("admin"));
         }
 
         private static T show<T>(T frm) where T : Form
@@ -146,6 +148,36 @@ namespace ELBEREX.MRQCWS.Tests
                 }
                 Assert.Equal("0", one("select count(*) from MR_FILE_INDEX_EDIT_APPLY where PATIENT_ID='TD01' and STATUS<>1"));
                 Assert.Equal("4", one("select count(*) from EMR_ICQ_MESSAGE where TO_USER_ID='TD01'"));
+            }
+            finally
+            {
+                reset(0);
+            }
+        }
+
+        [Fact]
+        public void RestrictedUserListsOnlyTheRequestsOfTheirDepartments()
+        {
+            reset(2);
+            try
+            {
+                //TD01的申请属本科室TD01，TD02的申请属TD02；科室质控TDU1（无工作站权限记录按1）只管TD01，不选科室查询
+                exec("insert into DEPT_DICT(DEPT_CODE,DEPT_NAME,OUTP_OR_INP) values('TD02','测试外科',1)", "insert into EMR_CATALOG_DICT values('TD','病程记录')",
+                    "insert into USERS(USER_ID,USER_NAME,DB_USER,USER_DEPT) values('TDU1','科室质控','TDU1','TD01')", "insert into USER_DEPT(USER_ID,USER_DEPT) values('TDU1','TD01')",
+                    "insert into MR_FILE_INDEX_CALLBACK(PATIENT_ID,VISIT_ID,APPLY_DATE_TIME,APPLY_USER_ID,APPLY_USER_NAME,APPLY_DEPT_CODE,MR_DOCT_NURSE_FLAG,STATUS)"
+                    + " values('TD01',1,localtimestamp(0)-interval '1 hour','TD01','测试医生','TD01',1,0),('TD02',1,localtimestamp(0)-interval '1 hour','TD01','测试医生','TD02',1,0)");
+                insertEditApply(1, 1);
+                insertEditApply(2, 1);
+                exec("update MR_FILE_INDEX_EDIT_APPLY set APPLY_DEPT_CODE='TD02' where PATIENT_ID='TD02'");
+                Assert.True(EmrSysPubVar.setUser("TDU1"));
+                using (Form frm1 = show(new frmMrApplyApprove()), frm2 = show(new frmMrCallBackApprove()))
+                {
+                    foreach (Form frm in new[] { frm1, frm2 })
+                    {
+                        Assert.Equal(new[] { "TD01" }, Modal.Field<DataGridView>(frm, "dgvMrOpenApply").Rows.Cast<DataGridViewRow>()
+                            .Select(r => r.Cells["PATIENT_ID"].Value.ToString()).Where(s => s.StartsWith("TD")));
+                    }
+                }
             }
             finally
             {

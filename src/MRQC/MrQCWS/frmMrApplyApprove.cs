@@ -91,7 +91,9 @@ namespace ELBEREX.MRQCWS
             //弹出签名选项
             frmUserVerify frm = new frmUserVerify();
             frm.setTitle("病历开放审批签名");
-            if (frm.ShowDialog() == DialogResult.OK)
+            DialogResult drVerify = frm.ShowDialog();
+            frm.Dispose();
+            if (drVerify == DialogResult.OK)
             {
 
                 string strApprovalInfo = EmrSysPubVar.getOperator() + " 于 ";
@@ -227,13 +229,11 @@ namespace ELBEREX.MRQCWS
             {
                 strSQL += " AND a.PATIENT_ID=f.PATIENT_ID AND a.VISIT_ID=f.VISIT_ID ";
             }
-            bool blLoadedAll = false;
             if (txtDept.Tag != null && txtDept.Tag.ToString().Length > 0)
             {
                 strSQL += " AND e.DEPT_CODE='" + txtDept.Tag.ToString() + "' ";
-                blLoadedAll = true;
             }
-            if (blLoadedAll && m_strStation == "MRQCWS")
+            if (m_strStation == "MRQCWS")
             {
                 //检查权限表
                 int iUserAuthorityScope = EmrSysPubFunction.getUserAuthority();
@@ -292,16 +292,19 @@ namespace ELBEREX.MRQCWS
             //弹出签名选项
             frmUserVerify frm = new frmUserVerify();
             frm.setTitle("病历开放审批签名");
-            if (frm.ShowDialog() != DialogResult.OK)
+            DialogResult drVerify = frm.ShowDialog();
+            frm.Dispose();
+            if (drVerify != DialogResult.OK)
             {
                 return;
             }
+            bool blApproved = false, blFailed = false;
             foreach (DataGridViewRow dr in dgvMrOpenApply.Rows)
             {
                 if (dr.Cells["STATUS"].Value != null
                 && dr.Cells["STATUS"].Value.ToString() == "1")
                 {
-                    break;
+                    continue;
                 }
 
                 string strQueryMrInfo = "SELECT * FROM MR_FILE_INDEX WHERE ";
@@ -361,6 +364,7 @@ namespace ELBEREX.MRQCWS
 
                     if (DALUse.ExecuteSqlTran(strSQLs))
                     {
+                        blApproved = true;
                         if (dr.Cells["apply_user_id"].Value != null)
                         {
                             EmrSysICQ.SendMessage("病历申请开放成功:", dr.Cells["apply_user_id"].Value.ToString(), "你申请的病人ID为'" + dr.Cells["patient_id"].Value.ToString() + "'的病人的病历申请开放已经通过!");
@@ -371,11 +375,13 @@ namespace ELBEREX.MRQCWS
                     else
                     {
                         MessageBox.Show("审批失败!");
+                        blFailed = true;
                     }
 
                 }
             }
-            MessageBox.Show("审批成功！");
+            if (blApproved && !blFailed)
+                MessageBox.Show("审批成功！");
             btnSearch_Click(null, null);
         }
 
