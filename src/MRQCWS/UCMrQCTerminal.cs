@@ -119,6 +119,7 @@ namespace ELBEREX.MRQCWS
                 frm.setPatientInfo(row.Cells["PATIENT_ID"].Value.ToString(), Convert.ToInt32(row.Cells["VISIT_ID"].Value.ToString()), row.Cells["NAME"].Value.ToString());
                 frm.setIsGrade(m_bIsGrade);
                 frm.ShowDialog();
+                frm.Dispose();
                 //重新取评分结果
                 DataTable dt = DALUse.Query("select MR_SCORE,MR_QUALITY from PAT_VISIT where PATIENT_ID='" + SqlText(row.Cells["PATIENT_ID"].Value)
                     + "' and VISIT_ID=" + row.Cells["VISIT_ID"].Value.ToString()).Tables[0];

@@ -63,6 +63,7 @@ namespace ELBEREX.MRQCWS
             frmPatientEMRView frm = new frmPatientEMRView();
             frm.setPatientInfo(row.Cells["PATIENT_ID"].Value.ToString(), Convert.ToInt32(row.Cells["VISIT_ID"].Value.ToString()), row.Cells["NAME"].Value.ToString());
             frm.ShowDialog();
+            frm.Dispose();
         }
 
         private void dgvDeadList_CellDoubleClick(object sender, DataGridViewCellEventArgs e)

@@ -184,7 +184,7 @@ namespace ELBEREX.MRQCWS
                             else
                                 myRow["TOTAL_TIMEOUT"] = 0;
                         }
-                        catch (Exception ex) { myRow["TOTAL_TIMEOUT"] = 0; ex.ToString(); }
+                        catch (Exception ex) { myRow["TOTAL_TIMEOUT"] = 0; MessageBox.Show(ex.Message); }
                         //已抽查
 
                         //科室质控
@@ -247,7 +247,7 @@ namespace ELBEREX.MRQCWS
                         {
                             myRow["TOTAL_UNWRITETIMES"] = getDeptOnlineCountMonitor(strDeptCode);
                         }
-                        catch (Exception ex) { ex.ToString(); }
+                        catch (Exception ex) { MessageBox.Show(ex.Message); }
                         nIndex++;
                     }
                 }
@@ -391,7 +391,7 @@ namespace ELBEREX.MRQCWS
                         {
                             myRow["TOTAL_UNWRITETIMES"] = getDeptOnlineCountMonitor(strDeptCode);
                         }
-                        catch (Exception ex) { ex.ToString(); }
+                        catch (Exception ex) { MessageBox.Show(ex.Message); }
                         nIndex++;
                     }
                 }
@@ -806,14 +806,6 @@ namespace ELBEREX.MRQCWS
         {
             if (dgvPatientList.Visible == true)
             {
-                if (dgvDeptTotal.SelectedRows.Count > 0)
-                {
-                    DataGridViewRow dr = dgvDeptTotal.SelectedRows[0];
-                    if (dr.Index <= 0)
-                        return;
-                    lblDeptName.Text = dr.Cells["TOTAL_DEPT_NAME"].Value.ToString();
-                    lblDeptName.Tag = dr.Cells["DEPT_CODE"].Value.ToString();
-                }
                 objTablePatientList = getPatientListDataTable();
                 if (objTablePatientList != null)
                 {
@@ -846,14 +838,17 @@ namespace ELBEREX.MRQCWS
                 frm.setPatientInfo(drow.Cells["PATIENT_ID"].Value.ToString(), Convert.ToInt32(drow.Cells["VISIT_ID"].Value.ToString()), drow.Cells["NAME"].Value.ToString());
 
                 frm.ShowDialog();
+                frm.Dispose();
 
                 string strSQL = "select MRQC_DOCT_ID from pat_visit where patient_id='" + SqlText(drow.Cells["PATIENT_ID"].Value.ToString()) + "' and visit_id=" + drow.Cells["VISIT_ID"].Value.ToString();
 
                 object obj = DALUse.GetSingle(strSQL);
                 if (obj != null)
                 {
+                    bool blCounted = drow.Cells["MRQC_DOCT_NAME"].Value != null && drow.Cells["MRQC_DOCT_NAME"].Value.ToString() != "";
                     drow.Cells["MRQC_DOCT_NAME"].Value = EmrSysPubFunction.getUserName(obj.ToString(), true);
-                    nMrqcCount += 1;
+                    if (!blCounted)
+                        nMrqcCount += 1;
                     lblTotal.Text = "总人数：" + nTotalCount.ToString() + "  缺陷份数：" + nTotalErrors.ToString() + "  疑似没有写病历的人数： " + nTotalUnWrite.ToString() + "  质控数：" + nMrqcCount.ToString();
                 }
 

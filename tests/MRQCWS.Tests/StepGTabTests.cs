@@ -74,6 +74,17 @@ namespace ELBEREX.MRQCWS.Tests
             return dgv.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[strColumn].Value)).ToList();
         }
 
+        // 选中患者列表的一行并双击，打开的病历浏览以取消关闭
+        private static void doubleClick(DataGridView dgv, int nRow)
+        {
+            dgv.ClearSelection();
+            dgv.Rows[nRow].Selected = true;
+            using (new Modal(Modal.Result(DialogResult.Cancel)))
+            {
+                typeof(Control).GetMethod("OnDoubleClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(dgv, new object[] { EventArgs.Empty });
+            }
+        }
+
         [Fact]
         public void InHospitalTabCountsTheDepartmentAndFlagsPatientsAfterTheMonitorRan()
         {
@@ -82,7 +93,7 @@ namespace ELBEREX.MRQCWS.Tests
             {
                 setUp();
                 //TG01入院5天未写病历，病危；TG02入院2天写了病历；首次病程记录时限24小时，两人都未写
-                insertPatient("TG01", ",ADMISSION_DATE_TIME", ",localtimestamp(0) - interval '5 day'", true, "危");
+                insertPatient("TG01", ",ADMISSION_DATE_TIME,MRQC_DOCT_ID", ",localtimestamp(0) - interval '5 day','admin'", true, "危");
                 insertPatient("TG02", ",ADMISSION_DATE_TIME", ",localtimestamp(0) - interval '2 day'", true, "一般");
                 DALUse.ExecuteSqlTran(new string[] {
                     "insert into EMR_MONITOR_ITEM_DICT(ITEM_CODE,ITEM_NAME,ERROR_CODE,MONITOR_LIMIT,START_TYPE) values('TGM1','首次病程记录','TGE1',24,0)",
@@ -104,6 +115,11 @@ namespace ELBEREX.MRQCWS.Tests
                 Modal.Field<Button>(uc, "btnStatus").PerformClick();
                 Assert.Equal(new[] { "◆", "★" }, column(uc.dgvPatientList, "ErrorFlag"));
                 Assert.Equal(new[] { "1", "1" }, column(uc.dgvPatientList, "TotalTimeOut"));
+                //双击已质控过的TG01查看病历后，质控数不变
+                Label lblTotal = Modal.Field<Label>(uc, "lblTotal");
+                Assert.EndsWith("质控数：1", lblTotal.Text);
+                doubleClick(uc.dgvPatientList, 0);
+                Assert.EndsWith("质控数：1", lblTotal.Text);
 
                 //返回科室统计并刷新：两人时限缺陷
                 Modal.Field<Button>(uc, "btnStatus").PerformClick();
@@ -132,6 +148,21 @@ namespace ELBEREX.MRQCWS.Tests
                 Assert.Equal("1", strValues[listHeader.IndexOf("危重患者")]);
                 Assert.Equal("30", strValues[listHeader.IndexOf("编制床位")]);
                 Assert.Equal("1", strValues[listHeader.IndexOf("疑似未写病历人数")]);
+
+                //科室统计选中总计行时按科室选择进入TG01的患者明细，新入院TG03后刷新：列出所选科室的三人
+                dgvDeptTotal.CurrentCell = dgvDeptTotal.Rows[0].Cells["TOTAL_DEPT_NAME"];
+                using (new Modal(f =>
+                {
+                    Modal.Field<TextBox>(f, "txtInputCode").Text = "CSBF";
+                    Modal.Field<Button>(f, "btnOK").PerformClick();
+                }))
+                {
+                    Modal.Field<Button>(uc, "btnDept").PerformClick();
+                }
+                Assert.Equal(2, uc.dgvPatientList.Rows.Count);
+                insertPatient("TG03", ",ADMISSION_DATE_TIME", ",localtimestamp(0) - interval '1 day'", true, "一般");
+                Modal.Field<Button>(uc, "btnRefresh").PerformClick();
+                Assert.Equal(3, uc.dgvPatientList.Rows.Count);
             }
             finally
             {
@@ -146,8 +177,9 @@ namespace ELBEREX.MRQCWS.Tests
             try
             {
                 setUp();
-                //TG11已出院未提交；TG12已出院已提交（状态3）；TG13在院有出院医嘱
-                insertPatient("TG11", ",ADMISSION_DATE_TIME,DISCHARGE_DATE_TIME,MR_DOCTOR_PART_STATUS", ",'2026-01-01','2026-01-05',1", true, "一般");
+                //TG11已出院未提交，已质控；TG12已出院已提交（状态3）；TG13在院有出院医嘱；TG14已出院未提交，无入院时间
+                insertPatient("TG11", ",ADMISSION_DATE_TIME,DISCHARGE_DATE_TIME,MR_DOCTOR_PART_STATUS,MRQC_DOCT_ID", ",'2026-01-01','2026-01-05',1,'admin'", true, "一般");
+                insertPatient("TG14", ",DISCHARGE_DATE_TIME,MR_DOCTOR_PART_STATUS", ",'2026-01-07',1", true, "一般");
                 insertPatient("TG12", ",ADMISSION_DATE_TIME,DISCHARGE_DATE_TIME,MR_DOCTOR_PART_STATUS", ",'2026-01-01','2026-01-06',3", false, "");
                 insertPatient("TG13", ",ADMISSION_DATE_TIME,MR_DOCTOR_PART_STATUS", ",'2026-01-02',0", true, "一般");
                 DALUse.ExecuteSql("insert into ORDERS(PATIENT_ID,VISIT_ID,ORDER_NO,ORDER_CODE,ORDER_TEXT,START_DATE_TIME) values('TG13',1,1,'TGO1','明日出院',localtimestamp(0))");
@@ -155,13 +187,18 @@ namespace ELBEREX.MRQCWS.Tests
                 UCMrQCDischarge ucDischarge = host(new UCMrQCDischarge());
                 setDept(ucDischarge);
                 Modal.Field<Button>(ucDischarge, "btnSearch").PerformClick();
-                Assert.Equal(new[] { "TG11" }, column(Modal.Field<DataGridView>(ucDischarge, "dgvPatientList"), "PATIENT_ID"));
+                Assert.Equal(new[] { "TG11", "TG14" }, column(Modal.Field<DataGridView>(ucDischarge, "dgvPatientList"), "PATIENT_ID"));
+                //双击已质控过的TG11查看病历后，质控数不变
+                Label lblMrqcCount = Modal.Field<Label>(ucDischarge, "lblMrqcCount");
+                Assert.Equal("质控数：1", lblMrqcCount.Text);
+                doubleClick(Modal.Field<DataGridView>(ucDischarge, "dgvPatientList"), 0);
+                Assert.Equal("质控数：1", lblMrqcCount.Text);
 
                 //预出院：已有出院时间仍在院的患者
                 UCMrQCPreDischarge ucPre = host(new UCMrQCPreDischarge());
                 setDept(ucPre);
                 Modal.Field<Button>(ucPre, "btnSearch").PerformClick();
-                Assert.Equal(new[] { "TG11" }, column(Modal.Field<DataGridView>(ucPre, "dgvPatientList"), "PATIENT_ID"));
+                Assert.Equal(new[] { "TG11", "TG14" }, column(Modal.Field<DataGridView>(ucPre, "dgvPatientList"), "PATIENT_ID"));
 
                 //设置20110503W001=1：按出院医嘱取预出院患者
                 ucPre = host(new UCMrQCPreDischarge());

@@ -185,8 +185,9 @@ namespace ELBEREX.MRQCWS
             {
                 ds = EmrSysDAL.DALUse.Query(SQL);
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
             if (ds.Tables.Count > 0)
             {
@@ -201,9 +202,11 @@ namespace ELBEREX.MRQCWS
                     {
                         dr["AGE"] = EmrSysCom.EmrSysPubFunction.GetAge(DateTime.Parse(dr["ADMISSION_DATE_TIME"].ToString()), DateTime.Parse(dr["DATE_OF_BIRTH"].ToString()));
                     }
-                    TimeSpan ts1 = EmrSysCom.EmrSysPubFunction.getServerNow() - DateTime.Parse(dr["ADMISSION_DATE_TIME"].ToString());
+                    TimeSpan ts1 = TimeSpan.Zero;
+                    if (dr["ADMISSION_DATE_TIME"] != DBNull.Value)
+                        ts1 = EmrSysCom.EmrSysPubFunction.getServerNow() - DateTime.Parse(dr["ADMISSION_DATE_TIME"].ToString());
                     String strTemp = dr["DISCHARGE_DATE_TIME"].ToString();
-                    if (strTemp.Length > 0)
+                    if (strTemp.Length > 0 && dr["ADMISSION_DATE_TIME"] != DBNull.Value)
                     {
                         ts1 = DateTime.Parse(dr["DISCHARGE_DATE_TIME"].ToString()) - DateTime.Parse(dr["ADMISSION_DATE_TIME"].ToString());
                     }
@@ -289,6 +292,7 @@ namespace ELBEREX.MRQCWS
                 frmPatientEMRView frm = new frmPatientEMRView();
                 frm.setPatientInfo(row.Cells["PATIENT_ID"].Value.ToString(), Convert.ToInt32(row.Cells["VISIT_ID"].Value.ToString()), row.Cells["NAME"].Value.ToString());
                 frm.ShowDialog();
+                frm.Dispose();
             }
         }
 
@@ -312,14 +316,17 @@ namespace ELBEREX.MRQCWS
                 frm.setPatientInfo(row.Cells["PATIENT_ID"].Value.ToString(), 
                     Convert.ToInt32(row.Cells["VISIT_ID"].Value.ToString()), row.Cells["NAME"].Value.ToString());
                 frm.ShowDialog();
+                frm.Dispose();
                 //重新从数据库取更新质控医生
                 string strSQL = "select MRQC_DOCT_ID from pat_visit where patient_id='" + SqlText(row.Cells["PATIENT_ID"].Value) + "' " +
                                 "and visit_id=" + row.Cells["VISIT_ID"].Value.ToString();
                 object obj = ELBEREX.EmrSysDAL.DALUse.GetSingle(strSQL);
                 if (obj != null)
                 {
+                    bool blCounted = row.Cells["MRQC_DOCT_NAME"].Value != null && row.Cells["MRQC_DOCT_NAME"].Value.ToString() != "";
                     row.Cells["MRQC_DOCT_NAME"].Value = EmrSysCom.EmrSysPubFunction.getUserName(obj.ToString(), true);
-                    nMrqcCount++;
+                    if (!blCounted)
+                        nMrqcCount++;
                     lblMrqcCount.Text = "质控数：" + nMrqcCount.ToString();
                 }
             }

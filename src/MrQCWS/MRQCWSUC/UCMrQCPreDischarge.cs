@@ -218,9 +218,11 @@ namespace ELBEREX.MRQCWS
                     {
                         dr["AGE"] = EmrSysCom.EmrSysPubFunction.GetAge(DateTime.Parse(dr["ADMISSION_DATE_TIME"].ToString()),DateTime.Parse(dr["DATE_OF_BIRTH"].ToString()));
                     }
-                    TimeSpan ts = EmrSysCom.EmrSysPubFunction.getServerNow() - DateTime.Parse(dr["ADMISSION_DATE_TIME"].ToString());
+                    TimeSpan ts = TimeSpan.Zero;
+                    if (dr["ADMISSION_DATE_TIME"] != System.DBNull.Value)
+                        ts = EmrSysCom.EmrSysPubFunction.getServerNow() - DateTime.Parse(dr["ADMISSION_DATE_TIME"].ToString());
                     string sOutHDate = dr["DISCHARGE_DATE_TIME"].ToString();
-                    if (sOutHDate.Length > 0)
+                    if (sOutHDate.Length > 0 && dr["ADMISSION_DATE_TIME"] != System.DBNull.Value)
                     {
                         ts = DateTime.Parse(dr["DISCHARGE_DATE_TIME"].ToString()) - DateTime.Parse(dr["ADMISSION_DATE_TIME"].ToString());
                     }
@@ -325,6 +327,7 @@ namespace ELBEREX.MRQCWS
                 frm.setPatientInfo(row.Cells["PATIENT_ID"].Value.ToString(), Convert.ToInt32(row.Cells["VISIT_ID"].Value.ToString()), row.Cells["NAME"].Value.ToString());
                 frm.setIsPreDischarge(true);
                 frm.ShowDialog();
+                frm.Dispose();
                 string strSQLSTemp = "select MRQC_DOCT_ID from pat_visit where patient_id='" + SqlQuote(row.Cells["PATIENT_ID"].Value.ToString()) 
                     + "' and visit_id=" + row.Cells["VISIT_ID"].Value.ToString();
                 object tmpValue = EMRDB.DALUse.GetSingle(strSQLSTemp);

@@ -595,7 +595,7 @@ namespace ELBEREX.MRQCWS
                      DALUse.ExecuteSql(strSql);}
                  catch(Exception ex)
                  {
-                     ex.ToString();
+                     MessageBox.Show(ex.Message);
                  }
 
                 
