@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.Drawing;
@@ -182,9 +183,10 @@ namespace ELBEREX.MRQCWS
                 strDeptCode = dtMrOnlineInfo.Rows[0]["DEPT_CODE"].ToString();
                 strDeptName = EmrSysPubFunction.getDeptName(dtMrOnlineInfo.Rows[0]["DEPT_CODE"].ToString(),false );
             }
-            //在保存前删除对应患者以前的评分
+            //在保存前删除对应患者以前的评分（与新评分在同一事务中执行）
             strSQL = " DELETE FROM EMR_FIRST_PAGE_GRADE WHERE PATIENT_ID='" + SqlText(m_strPatientID) + "' AND VISIT_ID=" + m_nVisitID.ToString() + " and SCORE_TYPE_FLAG="+m_strDoctorNurse+"";
-            DALUse.ExecuteSql(strSQL);
+            List<string> listSQL = new List<string>();
+            listSQL.Add(strSQL);
             foreach (DataRow drError in objTableErrorItems.Rows)
             {
                 strSQL = " INSERT INTO EMR_FIRST_PAGE_GRADE(";
@@ -212,7 +214,7 @@ namespace ELBEREX.MRQCWS
                 strSQL += " " + drError["ERROR_SCORE"].ToString() + ",";
                 decimal decErrorSocreFlag = Convert.ToInt32(drError["ERROR_COUNTS"].ToString()) * Convert.ToDecimal(drError["ERROR_SCORE"].ToString());
                 strSQL += " " + decErrorSocreFlag.ToString() + ",";
-                if (drError["IS_CHECK_ERROR"] != null)
+                if (drError["IS_CHECK_ERROR"] != DBNull.Value && Convert.ToInt32(drError["IS_CHECK_ERROR"]) > 0)
                 {
                     strSQL += " 1,";
                 }
@@ -227,8 +229,13 @@ namespace ELBEREX.MRQCWS
                 strSQL += " '" + SqlText(EmrSysPubVar.getDeptName()) + "', ";
                 strSQL += "'" + SqlText(blErrorMessText ? drError["ERROR_TEXT"].ToString() : "") + "',"; 
                 strSQL += m_strDoctorNurse.ToString() +")";
-                DALUse.ExecuteSql(strSQL);
+                listSQL.Add(strSQL);
 
+            }
+            if (!DALUse.ExecuteSqlTran(listSQL.ToArray()))
+            {
+                MessageBox.Show("终末评分缺陷项目保存失败!");
+                return;
             }
             if (EmrSysPubVar.getStationName() == "MRQCWS")
             {
@@ -284,7 +291,8 @@ namespace ELBEREX.MRQCWS
                 strSQL += ",0";
             }
             strSQL += ")";
-            DALUse.ExecuteSql(strSQL);
+            List<string> listSQL = new List<string>();
+            listSQL.Add(strSQL);
             foreach (DataRow drError in objTableErrorItems.Rows)
             {
                 strSQL = " INSERT INTO EMR_ERROR_DETAIL(";
@@ -312,7 +320,7 @@ namespace ELBEREX.MRQCWS
                 strSQL += " " + drError["ERROR_SCORE"].ToString() + ",";
                 decimal decErrorSocreFlag = Convert.ToInt32(drError["ERROR_COUNTS"].ToString()) * Convert.ToDecimal(drError["ERROR_SCORE"].ToString());
                 strSQL += " " + decErrorSocreFlag.ToString() + ",";
-                if (drError["IS_CHECK_ERROR"] != null)
+                if (drError["IS_CHECK_ERROR"] != DBNull.Value && Convert.ToInt32(drError["IS_CHECK_ERROR"]) > 0)
                 {
                     strSQL += " 1,";
                 }
@@ -326,7 +334,12 @@ namespace ELBEREX.MRQCWS
                 strSQL += " '" + SqlText(EmrSysPubVar.getUserID()) + "',";
                 strSQL += " '" + SqlText(EmrSysPubVar.getDeptCode()) + "',";
                 strSQL += " '" + SqlText(EmrSysPubVar.getDeptName()) + "')";
-                DALUse.ExecuteSql(strSQL);
+                listSQL.Add(strSQL);
+            }
+            if (!DALUse.ExecuteSqlTran(listSQL.ToArray()))
+            {
+                MessageBox.Show("质控信息发送失败!");
+                return;
             }
             if (EmrSysPubVar.getStationName() == "MRQCWS")
             {

@@ -115,6 +115,13 @@ namespace ELBEREX.MRQCWS.Tests
                 frmPatientEMRView frm = openView("TF01", false);
                 clickTool(frm, "toolButtonNewError");
                 frmPatientErrorCopy frmError = opened<frmPatientErrorCopy>();
+                //每处扣2分：90分为甲，70分为乙
+                foreach (int[] count in new[] { new[] { 5, 90 }, new[] { 15, 70 } })
+                {
+                    typeErrorCount(frmError, count[0]);
+                    frmError.btnScore.PerformClick();
+                    Assert.Equal(count[1] + " " + (count[1] == 90 ? "甲" : "乙"), frmError.txtScore.Text + " " + frmError.txtMR_QUALITY.Text);
+                }
                 typeErrorCount(frmError, 2);
                 frmError.btnScore.PerformClick();
                 Assert.Equal("96", frmError.txtScore.Text);
@@ -127,7 +134,7 @@ namespace ELBEREX.MRQCWS.Tests
                     Modal.Field<Button>(frmError, "btnSend").PerformClick();
                 }
                 Assert.Equal("96", single("select SCORE from EMR_ERROR_DETAIL_MASTER where PATIENT_ID='TF01'"));
-                Assert.Equal("2", single("select ERROR_NUMBERS from EMR_ERROR_DETAIL where PATIENT_ID='TF01' and ERROR_CODE='TFE01'"));
+                Assert.Equal("2 0", single("select ERROR_NUMBERS || ' ' || IS_CHECK_ERROR from EMR_ERROR_DETAIL where PATIENT_ID='TF01' and ERROR_CODE='TFE01'"));
                 Assert.Equal("admin", single("select MRQC_DOCT_ID from PAT_VISIT where PATIENT_ID='TF01'"));
                 Assert.Contains("请补写首次病程记录", single("select MESSAGE_TEXT from EMR_ICQ_MESSAGE where TO_USER_ID='TFD01'"));
             }
@@ -194,7 +201,7 @@ namespace ELBEREX.MRQCWS.Tests
                 {
                     frmGrade.btnOK.PerformClick();
                 }
-                Assert.Equal("3", single("select ERROR_NUMBERS from EMR_FIRST_PAGE_GRADE where PATIENT_ID='TF03' and ERROR_CODE='TFE01' and SCORE_TYPE_FLAG=3"));
+                Assert.Equal("3 0", single("select ERROR_NUMBERS || ' ' || IS_CHECK_ERROR from EMR_FIRST_PAGE_GRADE where PATIENT_ID='TF03' and ERROR_CODE='TFE01' and SCORE_TYPE_FLAG=3"));
                 Assert.Equal("94 甲", single("select MR_SCORE || ' ' || MR_QUALITY from PAT_VISIT where PATIENT_ID='TF03'"));
             }
             finally

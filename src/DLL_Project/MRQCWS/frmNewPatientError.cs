@@ -217,13 +217,13 @@ namespace ELBEREX.MRQCWS
                         ldecScore = new decimal(0.0);
                     }
                     txtScore.Text = ldecScore.ToString();
-                    if (ldecScore > new decimal(90.0))
+                    if (ldecScore >= new decimal(90.0))
                     {
                         txtMR_QUALITY.Text = "甲";
                     }
                     else
                     {
-                        if (ldecScore > new decimal(70))
+                        if (ldecScore >= new decimal(70))
                         {
                             txtMR_QUALITY.Text = "乙";
                         }
