@@ -82,7 +82,7 @@ insert into MR_FILE_INDEX_EDIT_APPLY (PATIENT_ID,VISIT_ID,FILE_NO,APPLY_DATE_TIM
         }
 
         [Theory]
-        [InlineData("AP0101", null, "测试内科", 6, "96.9")]             // 得分：100-甲级率50%扣2-超期1份扣0.1-丙级1份扣1
+        [InlineData("AP0101", null, "测试内科", 6, "95.9")]             // 得分：100-甲级率50%扣3（70%扣1，再低20个百分点扣2）-超期1份扣0.1-丙级1份扣1
         [InlineData("AP0102", null, "测试检验科", 1, "测试检验科")]      // 医技科室列出
         [InlineData("AP0103", null, "测试内科", 5, "1")]                // 丙级=归档数-甲级-乙级
         [InlineData("AP0104", "测试肺炎", "TE0001", 4, "39岁")]         // 入院时年龄

@@ -401,7 +401,7 @@ namespace ELBEREX.MRQCWS
                                     }
                                     else
                                     {
-                                        drReport[iFiled[3]] = (70 - iRatio) * 0.1;
+                                        drReport[iFiled[3]] = (90 - 70) * 0.05 + (70 - iRatio) * 0.1;
                                     }
                                 }
                             }
