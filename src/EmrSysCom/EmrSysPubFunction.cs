@@ -213,12 +213,14 @@ namespace ELBEREX.EmrSysCom
         public static codeStruc openCodeInput(string strSQL)
         {
             codeStruc code = new codeStruc();
-            frmCodeInput frm = new frmCodeInput();
-            frm.setDataTable(DALUse.Query(strSQL).Tables[0]);
-            if (frm.ShowDialog() == DialogResult.OK)
+            using (frmCodeInput frm = new frmCodeInput())
             {
-                code.codeitem = frm.m_strCode;
-                code.codename = frm.m_strName;
+                frm.setDataTable(DALUse.Query(strSQL).Tables[0]);
+                if (frm.ShowDialog() == DialogResult.OK)
+                {
+                    code.codeitem = frm.m_strCode;
+                    code.codename = frm.m_strName;
+                }
             }
             return code;
         }

@@ -22,10 +22,12 @@ namespace ELBEREX.EmrSysReport
         /// </summary>
         public virtual bool getReportParam(string strReportCode, ref Hashtable htParam, struct_emrReportTempletIndex memrReportTempletIndex)
         {
-            frmEmrReportParam dialog = new frmEmrReportParam();
-            dialog.setReportParam(htParam);
-            dialog.setReportInfo(memrReportTempletIndex);
-            return dialog.ShowDialog() == DialogResult.OK;
+            using (frmEmrReportParam dialog = new frmEmrReportParam())
+            {
+                dialog.setReportParam(htParam);
+                dialog.setReportInfo(memrReportTempletIndex);
+                return dialog.ShowDialog() == DialogResult.OK;
+            }
         }
 
         /// <summary>

@@ -176,6 +176,10 @@ namespace ELBEREX.MRQCWS
             {
                 return "'" + objValue.ToString().Replace("'", "''") + "'";
             }
+            if (objValue is DateTime)
+            {
+                return DBCustomFunctionUse.ToDate(objValue.ToString(), false, false);
+            }
             return Convert.ToString(objValue, CultureInfo.InvariantCulture);
         }
 
@@ -247,7 +251,11 @@ namespace ELBEREX.MRQCWS
             }
             if (m_objTable.GetChanges() != null && MessageBox.Show("明细已修改，是否保存?", "提示:", MessageBoxButtons.YesNo) == DialogResult.Yes)
             {
-                saveTable();
+                if (!saveTable())
+                {
+                    MessageBox.Show("保存失败!");
+                    return;
+                }
             }
             loadTable();
         }

@@ -195,7 +195,7 @@ namespace ELBEREX.MRQCWS
                     if (DALUse.ExecuteSql(strSql) > 0)
                     {
                         MessageBox.Show("删除成功!");
-                        m_dtICD.Rows.RemoveAt(dgvICD.SelectedRows[0].Index);
+                        m_dtICD.Rows.Remove(((DataRowView)dgvICD.SelectedRows[0].DataBoundItem).Row);
                     }
                 }
             }
