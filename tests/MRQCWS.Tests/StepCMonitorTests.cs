@@ -150,9 +150,10 @@ namespace ELBEREX.MRQCWS.Tests
         {
             withRows(() =>
             {
-                exec("insert into MR_ON_LINE_COMMIT(PATIENT_ID,VISIT_ID,STATUS,REQUEST_DOCTOR_ID,DEPT_CODE) values('TC04',1,'1','TCDOC','TC01')");
+                exec("insert into MR_ON_LINE_COMMIT(PATIENT_ID,VISIT_ID,STATUS,REQUEST_DOCTOR_ID,DEPT_CODE) values('TC04',1,'1','TCDOC','TC01'),('TC''04',1,'1','TCDOC2','TC01')");
                 DataTable dt = MrQCWSDAL.getPatientMrOnlineInfo("TC04", 1);
                 Assert.Equal("TCDOC", dt.Rows[0]["REQUEST_DOCTOR_ID"]);
+                Assert.Equal("TCDOC2", MrQCWSDAL.getPatientMrOnlineInfo("TC'04", 1).Rows[0]["REQUEST_DOCTOR_ID"]);    // 患者ID带单引号
             });
         }
 
@@ -161,9 +162,16 @@ namespace ELBEREX.MRQCWS.Tests
         {
             withRows(() =>
             {
-                exec("insert into PAT_VISIT(PATIENT_ID,VISIT_ID) values('TC05',1)");
+                exec("insert into PAT_VISIT(PATIENT_ID,VISIT_ID) values('TC05',1),('TC''05',1)", "insert into MR_TEMPLET_INDEX(MR_CODE,MR_CLASS,CALL_BACK_FLAG) values('TC_M5','TC',1)",
+                    "insert into MR_FILE_INDEX(PATIENT_ID,VISIT_ID,FILE_NO,MR_CLASS,MR_CODE) values('TC''05',1,1,'TC','TC_M5')");
                 Assert.True(DALUse.ExecuteSqlTran(new string[] { MrQCWSDAL.getCallBackStatus("TC05", 1) }));
                 Assert.Equal(1, count("select count(*) from MR_FILE_INDEX_CALLBACK_STATUS where PATIENT_ID='TC05' and MR_DOCTOR_PART_STATUS is null"));
+
+                // 患者ID带单引号：回退状态与病历禁止编辑（审批回退的两步）
+                Assert.True(DALUse.ExecuteSqlTran(new string[] { MrQCWSDAL.getCallBackStatus("TC'05", 1) }));
+                Assert.True(MrQCWSDAL.setMrFileIndexEdit("TC'05", 1));
+                Assert.Equal(1, count("select count(*) from MR_FILE_INDEX_CALLBACK_STATUS where PATIENT_ID='TC''05'"));
+                Assert.Equal(1, count("select count(*) from MR_FILE_INDEX where PATIENT_ID='TC''05' and EDIT_DISABLE=1"));
             });
         }
 

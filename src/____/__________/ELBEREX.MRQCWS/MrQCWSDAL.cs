@@ -63,12 +63,12 @@ namespace ELBEREX.MRQCWS
             object obResult = null;
             strSql = "SELECT count(a.FILE_NO) ";
             strSql = strSql + " FROM MR_FILE_INDEX a ,MR_TEMPLET_INDEX b";
-            strSql = strSql + " WHERE a.PATIENT_ID='" + strPatientID + "'";
+            strSql = strSql + " WHERE a.PATIENT_ID=@p0";
             strSql = strSql + " AND a.VISIT_ID=" + nVisitID.ToString() + "";
             strSql = strSql + " AND a.FILE_FLAG<>'T'";
             strSql = strSql + " AND a.MR_CODE=b.MR_CODE ";
             strSql = strSql + " AND b.MONITOR_CODE='B01'";
-            obResult = DALUse.GetSingle(strSql);
+            obResult = DALUse.GetSingle(strSql, strPatientID);
             if (obResult == null)
             {
                 if (strMessage.Length > 0)
@@ -116,12 +116,12 @@ namespace ELBEREX.MRQCWS
             }
             strSql = "SELECT count(a.FILE_NO) ";
             strSql = strSql + " FROM MR_FILE_INDEX a ,MR_TEMPLET_INDEX b";
-            strSql = strSql + " WHERE a.PATIENT_ID='" + strPatientID + "'";
+            strSql = strSql + " WHERE a.PATIENT_ID=@p0";
             strSql = strSql + " AND a.VISIT_ID=" + nVisitID.ToString() + "";
             strSql = strSql + " AND a.FILE_FLAG<>'T'";
             strSql = strSql + " AND a.MR_CODE=b.MR_CODE ";
             strSql = strSql + " AND b.MONITOR_CODE='C01'";
-            obResult = DALUse.GetSingle(strSql);
+            obResult = DALUse.GetSingle(strSql, strPatientID);
             if (obResult == null)
             {
                 if (strMessage.Length > 0)
@@ -169,12 +169,12 @@ namespace ELBEREX.MRQCWS
             }
             strSql = "SELECT count(a.FILE_NO) ";
             strSql = strSql + " FROM MR_FILE_INDEX a ,MR_TEMPLET_INDEX b";
-            strSql = strSql + " WHERE a.PATIENT_ID='" + strPatientID + "'";
+            strSql = strSql + " WHERE a.PATIENT_ID=@p0";
             strSql = strSql + " AND a.VISIT_ID=" + nVisitID.ToString() + "";
             strSql = strSql + " AND a.FILE_FLAG<>'T'";
             strSql = strSql + " AND a.MR_CODE=b.MR_CODE ";
             strSql = strSql + " AND b.MONITOR_CODE='C06'";
-            obResult = DALUse.GetSingle(strSql);
+            obResult = DALUse.GetSingle(strSql, strPatientID);
             if (obResult == null)
             {
                 if (strMessage.Length > 0)
@@ -233,9 +233,9 @@ namespace ELBEREX.MRQCWS
             bool blOperaterFlag = false;
             strSql = "select count(patient_id) from EMR_ONLINE_MONITOR t ";
             strSql += " where t.item_code='C15' ";
-            strSql += " and t.patient_id='" + strPatientID + "' ";
+            strSql += " and t.patient_id=@p0 ";
             strSql += " and t.visit_id=" + nVisitID.ToString();
-            obResult = DALUse.GetSingle(strSql);
+            obResult = DALUse.GetSingle(strSql, strPatientID);
             if (obResult != null)
             {
                 if (obResult.ToString().Length > 0)
@@ -255,12 +255,12 @@ namespace ELBEREX.MRQCWS
             {
                 strSql = "SELECT count(a.FILE_NO) ";
                 strSql = strSql + " FROM MR_FILE_INDEX a ,MR_TEMPLET_INDEX b";
-                strSql = strSql + " WHERE a.PATIENT_ID='" + strPatientID + "'";
+                strSql = strSql + " WHERE a.PATIENT_ID=@p0";
                 strSql = strSql + " AND a.VISIT_ID=" + nVisitID.ToString() + "";
                 strSql = strSql + " AND a.FILE_FLAG<>'T'";
                 strSql = strSql + " AND a.MR_CODE=b.MR_CODE ";
                 strSql = strSql + " AND b.MONITOR_CODE='C15'";
-                obResult = DALUse.GetSingle(strSql);
+                obResult = DALUse.GetSingle(strSql, strPatientID);
                 if (obResult == null)
                 {
                     if (strMessage.Length > 0)
@@ -311,9 +311,9 @@ namespace ELBEREX.MRQCWS
             blOperaterFlag = false;
             strSql = "select count(patient_id) from EMR_ONLINE_MONITOR t ";
             strSql += " where t.item_code='C16' ";
-            strSql += " and t.patient_id='" + strPatientID + "' ";
+            strSql += " and t.patient_id=@p0 ";
             strSql += " and t.visit_id=" + nVisitID.ToString();
-            obResult = DALUse.GetSingle(strSql);
+            obResult = DALUse.GetSingle(strSql, strPatientID);
             if (obResult != null)
             {
                 if (obResult.ToString().Length > 0)
@@ -333,12 +333,12 @@ namespace ELBEREX.MRQCWS
             {
                 strSql = "SELECT count(a.FILE_NO) ";
                 strSql = strSql + " FROM MR_FILE_INDEX a ,MR_TEMPLET_INDEX b";
-                strSql = strSql + " WHERE a.PATIENT_ID='" + strPatientID + "'";
+                strSql = strSql + " WHERE a.PATIENT_ID=@p0";
                 strSql = strSql + " AND a.VISIT_ID=" + nVisitID.ToString() + "";
                 strSql = strSql + " AND a.FILE_FLAG<>'T'";
                 strSql = strSql + " AND a.MR_CODE=b.MR_CODE ";
                 strSql = strSql + " AND b.MONITOR_CODE='C16'";
-                obResult = DALUse.GetSingle(strSql);
+                obResult = DALUse.GetSingle(strSql, strPatientID);
                 if (obResult == null)
                 {
                     if (strMessage.Length > 0)
@@ -397,12 +397,12 @@ namespace ELBEREX.MRQCWS
 
             strSql = "SELECT count(a.FILE_NO) ";
             strSql = strSql + " FROM MR_FILE_INDEX a ,MR_TEMPLET_INDEX b";
-            strSql = strSql + " WHERE a.PATIENT_ID='" + strPatientID + "'";
+            strSql = strSql + " WHERE a.PATIENT_ID=@p0";
             strSql = strSql + " AND a.VISIT_ID=" + nVisitID.ToString() + "";
             strSql = strSql + " AND a.FILE_FLAG<>'T'";
             strSql = strSql + " AND a.MR_CODE=b.MR_CODE ";
             strSql = strSql + " AND (b.MONITOR_CODE='C20' OR b.MONITOR_CODE='C21')";
-            obResult = DALUse.GetSingle(strSql);
+            obResult = DALUse.GetSingle(strSql, strPatientID);
             if (obResult == null)
             {
                 if (strMessage.Length > 0)
@@ -461,12 +461,12 @@ namespace ELBEREX.MRQCWS
             object obResult = null;
             strSql = "SELECT count(a.FILE_NO) ";
             strSql = strSql + " FROM MR_FILE_INDEX a ,MR_TEMPLET_INDEX b";
-            strSql = strSql + " WHERE a.PATIENT_ID='" + strPatientID + "'";
+            strSql = strSql + " WHERE a.PATIENT_ID=@p0";
             strSql = strSql + " AND a.VISIT_ID=" + nVisitID.ToString() + "";
             strSql = strSql + " AND a.FILE_FLAG<>'T'";
             strSql = strSql + " AND a.MR_CODE=b.MR_CODE ";
             strSql = strSql + " AND b.MONITOR_CODE='B01'";
-            obResult = DALUse.GetSingle(strSql);
+            obResult = DALUse.GetSingle(strSql, strPatientID);
             if (obResult == null)
             {
                 if (strMessage.Length > 0)
@@ -511,12 +511,12 @@ namespace ELBEREX.MRQCWS
             }
             strSql = "SELECT count(a.FILE_NO) ";
             strSql = strSql + " FROM MR_FILE_INDEX a ,MR_TEMPLET_INDEX b";
-            strSql = strSql + " WHERE a.PATIENT_ID='" + strPatientID + "'";
+            strSql = strSql + " WHERE a.PATIENT_ID=@p0";
             strSql = strSql + " AND a.VISIT_ID=" + nVisitID.ToString() + "";
             strSql = strSql + " AND a.FILE_FLAG<>'T'";
             strSql = strSql + " AND a.MR_CODE=b.MR_CODE ";
             strSql = strSql + " AND b.MONITOR_CODE='C01'";
-            obResult = DALUse.GetSingle(strSql);
+            obResult = DALUse.GetSingle(strSql, strPatientID);
             if (obResult == null)
             {
                 if (strMessage.Length > 0)
@@ -561,12 +561,12 @@ namespace ELBEREX.MRQCWS
             }
             strSql = "SELECT count(a.FILE_NO) ";
             strSql = strSql + " FROM MR_FILE_INDEX a ,MR_TEMPLET_INDEX b";
-            strSql = strSql + " WHERE a.PATIENT_ID='" + strPatientID + "'";
+            strSql = strSql + " WHERE a.PATIENT_ID=@p0";
             strSql = strSql + " AND a.VISIT_ID=" + nVisitID.ToString() + "";
             strSql = strSql + " AND a.FILE_FLAG<>'T'";
             strSql = strSql + " AND a.MR_CODE=b.MR_CODE ";
             strSql = strSql + " AND b.MONITOR_CODE='C06'";
-            obResult = DALUse.GetSingle(strSql);
+            obResult = DALUse.GetSingle(strSql, strPatientID);
             if (obResult == null)
             {
                 if (strMessage.Length > 0)
@@ -613,9 +613,9 @@ namespace ELBEREX.MRQCWS
             bool blOperaterFlag = false;
             strSql = "select count(patient_id) from EMR_ONLINE_MONITOR t ";
             strSql += " where t.item_code='C15' ";
-            strSql += " and t.patient_id='" + strPatientID + "' ";
+            strSql += " and t.patient_id=@p0 ";
             strSql += " and t.visit_id=" + nVisitID.ToString();
-            obResult = DALUse.GetSingle(strSql);
+            obResult = DALUse.GetSingle(strSql, strPatientID);
             if (obResult != null)
             {
                 if (obResult.ToString().Length > 0)
@@ -635,12 +635,12 @@ namespace ELBEREX.MRQCWS
             {
                 strSql = "SELECT count(a.FILE_NO) ";
                 strSql = strSql + " FROM MR_FILE_INDEX a ,MR_TEMPLET_INDEX b";
-                strSql = strSql + " WHERE a.PATIENT_ID='" + strPatientID + "'";
+                strSql = strSql + " WHERE a.PATIENT_ID=@p0";
                 strSql = strSql + " AND a.VISIT_ID=" + nVisitID.ToString() + "";
                 strSql = strSql + " AND a.FILE_FLAG<>'T'";
                 strSql = strSql + " AND a.MR_CODE=b.MR_CODE ";
                 strSql = strSql + " AND b.MONITOR_CODE='C15'";
-                obResult = DALUse.GetSingle(strSql);
+                obResult = DALUse.GetSingle(strSql, strPatientID);
                 if (obResult == null)
                 {
                     if (strMessage.Length > 0)
@@ -687,9 +687,9 @@ namespace ELBEREX.MRQCWS
             blOperaterFlag = false;
             strSql = "select count(patient_id) from EMR_ONLINE_MONITOR t ";
             strSql += " where t.item_code='C16' ";
-            strSql += " and t.patient_id='" + strPatientID + "' ";
+            strSql += " and t.patient_id=@p0 ";
             strSql += " and t.visit_id=" + nVisitID.ToString();
-            obResult = DALUse.GetSingle(strSql);
+            obResult = DALUse.GetSingle(strSql, strPatientID);
             if (obResult != null)
             {
                 if (obResult.ToString().Length > 0)
@@ -709,12 +709,12 @@ namespace ELBEREX.MRQCWS
             {
                 strSql = "SELECT count(a.FILE_NO) ";
                 strSql = strSql + " FROM MR_FILE_INDEX a ,MR_TEMPLET_INDEX b";
-                strSql = strSql + " WHERE a.PATIENT_ID='" + strPatientID + "'";
+                strSql = strSql + " WHERE a.PATIENT_ID=@p0";
                 strSql = strSql + " AND a.VISIT_ID=" + nVisitID.ToString() + "";
                 strSql = strSql + " AND a.FILE_FLAG<>'T'";
                 strSql = strSql + " AND a.MR_CODE=b.MR_CODE ";
                 strSql = strSql + " AND b.MONITOR_CODE='C16'";
-                obResult = DALUse.GetSingle(strSql);
+                obResult = DALUse.GetSingle(strSql, strPatientID);
                 if (obResult == null)
                 {
                     if (strMessage.Length > 0)
@@ -760,12 +760,12 @@ namespace ELBEREX.MRQCWS
             }
             strSql = "SELECT count(a.FILE_NO) ";
             strSql = strSql + " FROM MR_FILE_INDEX a ,MR_TEMPLET_INDEX b";
-            strSql = strSql + " WHERE a.PATIENT_ID='" + strPatientID + "'";
+            strSql = strSql + " WHERE a.PATIENT_ID=@p0";
             strSql = strSql + " AND a.VISIT_ID=" + nVisitID.ToString() + "";
             strSql = strSql + " AND a.FILE_FLAG<>'T'";
             strSql = strSql + " AND a.MR_CODE=b.MR_CODE ";
             strSql = strSql + " AND (b.MONITOR_CODE='C20' OR b.MONITOR_CODE='C21')";
-            obResult = DALUse.GetSingle(strSql);
+            obResult = DALUse.GetSingle(strSql, strPatientID);
             if (obResult == null)
             {
                 if (strMessage.Length > 0)
@@ -821,9 +821,9 @@ namespace ELBEREX.MRQCWS
             {
                 DateTime dtServerNow = ELBEREX.EmrSysDAL.DBCustomFunctionUse.SeverNow();
                 strSql = "select CONSULT_INVITE_TIME,CONSULT_DATE_TIME from emr_consult_detail ";
-                strSql = strSql + " where patient_id='" + strPatientID + "' and visit_id=" + nVisitID.ToString();
+                strSql = strSql + " where patient_id=@p0 and visit_id=" + nVisitID.ToString();
                 DataSet ds = new DataSet();
-                ds = DALUse.Query(strSql);
+                ds = DALUse.Query(strSql, strPatientID);
                 if ((ds.Tables.Count > 0) && (ds.Tables[0].Rows.Count > 0))
                 {
                     foreach (DataRow dr in ds.Tables[0].Rows)
@@ -856,9 +856,9 @@ namespace ELBEREX.MRQCWS
                 strSql = "select a.CONFIRM_DATE_TIME,b.LAST_MODIFY_DATE_TIME ";
                 strSql = strSql + " from emr_consult_detail a,mr_file_index b ";
                 strSql = strSql + " where a.patient_id=b.patient_id and a.visit_id=b.visit_id and a.file_no=b.file_no ";
-                strSql = strSql + " and a.patient_id='" + strPatientID + "' and a.visit_id=" + nVisitID.ToString();
+                strSql = strSql + " and a.patient_id=@p0 and a.visit_id=" + nVisitID.ToString();
                 DataSet ds = new DataSet();
-                ds = DALUse.Query(strSql);
+                ds = DALUse.Query(strSql, strPatientID);
                 if ((ds.Tables.Count > 0) && (ds.Tables[0].Rows.Count > 0))
                 {
                     foreach (DataRow dr in ds.Tables[0].Rows)
@@ -932,8 +932,8 @@ namespace ELBEREX.MRQCWS
                     strSql = "SELECT count(PATIENT_ID) as TOTAL_NEW_INHOSPITAL ";
                     strSql = strSql + " FROM PAT_VISIT ";
                     strSql = strSql + " WHERE  ADMISSION_DATE_TIME>(" + DBCustomFunctionUse.DateAdd(DBCustomFunctionUse.ServerNowFunctionName(), -1) + ")";
-                    strSql = strSql + "  and DEPT_ADMISSION_TO='" + strDeptCode + "'";
-                    object objAppearCount = DALUse.GetSingle(strSql);
+                    strSql = strSql + "  and DEPT_ADMISSION_TO=@p0";
+                    object objAppearCount = DALUse.GetSingle(strSql, strDeptCode);
                     if (objAppearCount != null)
                     {
                         nAppearCount = Convert.ToInt32(objAppearCount.ToString());
@@ -943,8 +943,8 @@ namespace ELBEREX.MRQCWS
                     strSql = "SELECT count(PATIENT_ID) as TOTAL_DISCHARGE ";
                     strSql = strSql + " FROM PAT_VISIT ";
                     strSql = strSql + " WHERE  DISCHARGE_DATE_TIME>(" + DBCustomFunctionUse.DateAdd(DBCustomFunctionUse.ServerNowFunctionName(), -1) + ")";
-                    strSql = strSql + "  and DEPT_DISCHARGE_FROM='" + strDeptCode + "'";
-                    objAppearCount = DALUse.GetSingle(strSql);
+                    strSql = strSql + "  and DEPT_DISCHARGE_FROM=@p0";
+                    objAppearCount = DALUse.GetSingle(strSql, strDeptCode);
                     if (objAppearCount != null)
                     {
                         nAppearCount = Convert.ToInt32(objAppearCount.ToString());
@@ -953,8 +953,8 @@ namespace ELBEREX.MRQCWS
                     nAppearCount = 0;
                     strSql = "SELECT TOTAL_BED_NUM as TOTAL_DISCHARGE ";
                     strSql = strSql + " FROM DEPT_DICT ";
-                    strSql = strSql + " WHERE   DEPT_CODE='" + strDeptCode + "'";
-                    objAppearCount = DALUse.GetSingle(strSql);
+                    strSql = strSql + " WHERE   DEPT_CODE=@p0";
+                    objAppearCount = DALUse.GetSingle(strSql, strDeptCode);
                     if (objAppearCount != null)
                     {
                         nAppearCount = Convert.ToInt32(objAppearCount.ToString());
@@ -970,9 +970,9 @@ namespace ELBEREX.MRQCWS
                     strSql = "SELECT count(a.PATIENT_ID) as TOTAL_DEATH ";
                     strSql = strSql + " FROM PAT_VISIT a,diagnosis b ";
                     strSql = strSql + " WHERE  a.DISCHARGE_DATE_TIME>(" + DBCustomFunctionUse.DateAdd(DBCustomFunctionUse.ServerNowFunctionName(), -1) + ")";
-                    strSql = strSql + "  and a.DEPT_DISCHARGE_FROM='" + strDeptCode + "' ";
+                    strSql = strSql + "  and a.DEPT_DISCHARGE_FROM=@p0 ";
                     strSql = strSql + " AND a.patient_ID=b.patient_id and a.visit_id=b.visit_id and b.treat_result='死亡'";
-                    objAppearCount = DALUse.GetSingle(strSql);
+                    objAppearCount = DALUse.GetSingle(strSql, strDeptCode);
                     if (objAppearCount != null)
                     {
                         nAppearCount = Convert.ToInt32(objAppearCount.ToString());
@@ -981,9 +981,9 @@ namespace ELBEREX.MRQCWS
                     nAppearCount = 0;
                     strSql = "SELECT count(a.PATIENT_ID) as TOTAL_OPERATE ";
                     strSql = strSql + " FROM PATS_IN_HOSPITAL a,operation b ";
-                    strSql = strSql + " WHERE   a.DEPT_CODE='" + strDeptCode + "' ";
+                    strSql = strSql + " WHERE   a.DEPT_CODE=@p0 ";
                     strSql = strSql + " AND a.patient_ID=b.patient_id and a.visit_id=b.visit_id ";
-                    objAppearCount = DALUse.GetSingle(strSql);
+                    objAppearCount = DALUse.GetSingle(strSql, strDeptCode);
                     if (objAppearCount != null)
                     {
                         nAppearCount = Convert.ToInt32(objAppearCount.ToString());
@@ -992,9 +992,9 @@ namespace ELBEREX.MRQCWS
                     nAppearCount = 0;
                     strSql = "SELECT count(PATIENT_ID) as TOTAL_DANGE ";
                     strSql = strSql + " FROM PATS_IN_HOSPITAL ";
-                    strSql = strSql + " WHERE   DEPT_CODE='" + strDeptCode + "' ";
+                    strSql = strSql + " WHERE   DEPT_CODE=@p0 ";
                     strSql = strSql + " AND PATIENT_CONDITION<>'一般' ";
-                    objAppearCount = DALUse.GetSingle(strSql);
+                    objAppearCount = DALUse.GetSingle(strSql, strDeptCode);
                     if (objAppearCount != null)
                     {
                         nAppearCount = Convert.ToInt32(objAppearCount.ToString());
@@ -1003,9 +1003,9 @@ namespace ELBEREX.MRQCWS
                     nAppearCount = 0;
                     strSql = "SELECT count(a.PATIENT_ID) as TOTAL_UN_COMMIT ";
                     strSql = strSql + " FROM PAT_VISIT a,MR_ON_LINE b ";
-                    strSql = strSql + " WHERE  (a.DISCHARGE_DATE_TIME is not NULL)  and a.DEPT_DISCHARGE_FROM='" + strDeptCode + "' ";
+                    strSql = strSql + " WHERE  (a.DISCHARGE_DATE_TIME is not NULL)  and a.DEPT_DISCHARGE_FROM=@p0 ";
                     strSql = strSql + " AND a.patient_ID=b.patient_id and a.visit_id=b.visit_id ";
-                    objAppearCount = DALUse.GetSingle(strSql);
+                    objAppearCount = DALUse.GetSingle(strSql, strDeptCode);
                     if (objAppearCount != null)
                     {
                         nAppearCount = Convert.ToInt32(objAppearCount.ToString());
@@ -1086,11 +1086,11 @@ namespace ELBEREX.MRQCWS
             DataSet dstErrorItem = new DataSet();
             string strSql = "SELECT a.ERROR_TYPE_CODE,b.ERROR_TYPE, a.ERROR_CODE,a.ERROR_NAME,a.ERROR_SCORE,a.ERROR_STANDARD,a.IS_CHECK_ERROR,0 as ERROR_COUNTS,0 as SENDED_COUNTS,0 as ERROR_COUNT,0 as MONITOR_ITEMS,1 as SEND_FLAG,1 as MRQC_FLAG ";
             strSql = strSql + " FROM EMR_ERROR_DICT a,EMR_ERROR_TYPE b";
-            strSql = strSql + " WHERE a.ERROR_TYPE_CODE='" + strErrorType + "'";
+            strSql = strSql + " WHERE a.ERROR_TYPE_CODE=@p0";
             strSql = strSql + " AND a.ERROR_TYPE_CODE=b.ERROR_TYPE_CODE  ";
             strSql = strSql + " AND a.ERROR_STYLE=b.ERROR_STYLE AND a.ERROR_STYLE=" + nErrorStyle + " ";
             strSql = strSql + " ORDER BY  a.ORDER_NO,a.ERROR_CODE ";
-            dstErrorItem = DALUse.Query(strSql);
+            dstErrorItem = DALUse.Query(strSql, strErrorType);
             if (dstErrorItem.Tables.Count > 0)
             {
                 dtbErrorItem = dstErrorItem.Tables[0];
@@ -1104,10 +1104,10 @@ namespace ELBEREX.MRQCWS
         public static int getPatientErrorItemSendedCount(string strPatientID, int nVisitID, string strErrorCode)
         {
             string strSql = "SELECT MAX(send_date) FROM EMR_ERROR_DETAIL_MASTER";
-            strSql = strSql + " WHERE PATIENT_ID='" + strPatientID + "'";
+            strSql = strSql + " WHERE PATIENT_ID=@p0";
             strSql = strSql + " AND VISIT_ID=" + nVisitID.ToString() + "";
             string strMaxDate = "";
-            object objSendDate = DALUse.GetSingle(strSql);
+            object objSendDate = DALUse.GetSingle(strSql, strPatientID);
             if (objSendDate != null)
             {
                 strMaxDate = Convert.ToString(objSendDate);
@@ -1120,15 +1120,15 @@ namespace ELBEREX.MRQCWS
             {
                 strSql = "SELECT sum( ERROR_NUMBERS) ";
                 strSql = strSql + " FROM EMR_ERROR_DETAIL";
-                strSql = strSql + " WHERE ERROR_CODE='" + strErrorCode + "'";
-                strSql = strSql + " AND PATIENT_ID='" + strPatientID + "'";
+                strSql = strSql + " WHERE ERROR_CODE=@p0";
+                strSql = strSql + " AND PATIENT_ID=@p1";
                 strSql = strSql + " AND VISIT_ID=" + nVisitID.ToString() + "";
                 if (strMaxDate.Length > 0)
                 {
                     strSql = strSql + " AND SEND_DATE=" + DBCustomFunctionUse.ToDate(strMaxDate, false, false) + "";
                 }
                 strSql = strSql + " AND ERROR_COMMIT=0 ";
-                object objSendedCount = DALUse.GetSingle(strSql);
+                object objSendedCount = DALUse.GetSingle(strSql, strErrorCode, strPatientID);
                 if (objSendedCount != null)
                 {
                     return Convert.ToInt32(objSendedCount.ToString());
@@ -1141,8 +1141,8 @@ namespace ELBEREX.MRQCWS
         /// </summary>
         public static int getPatientEmrOnlineMonitorTimeOut(string strPatientID, int nVisitID, string strErrorCode)
         {
-            string strSql = " SELECT ITEM_CODE FROM EMR_MONITOR_ITEM_DICT WHERE ERROR_CODE='" + strErrorCode + "'";
-            object objMonitorItem = DALUse.GetSingle(strSql);
+            string strSql = " SELECT ITEM_CODE FROM EMR_MONITOR_ITEM_DICT WHERE ERROR_CODE=@p0";
+            object objMonitorItem = DALUse.GetSingle(strSql, strErrorCode);
             if (objMonitorItem != null)
             {
                 if (objMonitorItem.ToString().Length == 0)
@@ -1155,8 +1155,8 @@ namespace ELBEREX.MRQCWS
                 return 0;
             }
             bool blMonitorDateFlag = true;
-            strSql = " SELECT ITEM_CODE FROM EMR_MONITOR_ITEM_DICT WHERE MONITOR_LIMIT>0 AND ERROR_CODE='" + strErrorCode + "'";
-            object objMonitorDateFlag = DALUse.GetSingle(strSql);
+            strSql = " SELECT ITEM_CODE FROM EMR_MONITOR_ITEM_DICT WHERE MONITOR_LIMIT>0 AND ERROR_CODE=@p0";
+            object objMonitorDateFlag = DALUse.GetSingle(strSql, strErrorCode);
             if (objMonitorDateFlag != null)
             {
                 if (objMonitorDateFlag.ToString().Length == 0)
@@ -1171,12 +1171,12 @@ namespace ELBEREX.MRQCWS
             //验证是否书写病历
             strSql = "SELECT count(a.FILE_NO) ";
             strSql = strSql + " FROM MR_FILE_INDEX a ,MR_TEMPLET_INDEX b";
-            strSql = strSql + " WHERE a.PATIENT_ID='" + strPatientID + "'";
+            strSql = strSql + " WHERE a.PATIENT_ID=@p0";
             strSql = strSql + " AND a.VISIT_ID=" + nVisitID.ToString() + "";
             strSql = strSql + " AND a.FILE_FLAG<>'T'";
             strSql = strSql + " AND a.MR_CODE=b.MR_CODE ";
-            strSql = strSql + " AND b.MONITOR_CODE='" + objMonitorItem.ToString() + "'";
-            object objTmp = DALUse.GetSingle(strSql);
+            strSql = strSql + " AND b.MONITOR_CODE=@p1";
+            object objTmp = DALUse.GetSingle(strSql, strPatientID, objMonitorItem.ToString());
             if (objTmp != null)
             {
                 if (objTmp.ToString().Length == 0)
@@ -1192,10 +1192,10 @@ namespace ELBEREX.MRQCWS
             {
                 strSql = "SELECT count(*) ";
                 strSql = strSql + " FROM EMR_ONLINE_MONITOR";
-                strSql = strSql + " WHERE ITEM_CODE='" + objMonitorItem.ToString() + "'";
-                strSql = strSql + " AND PATIENT_ID='" + strPatientID + "'";
+                strSql = strSql + " WHERE ITEM_CODE=@p0";
+                strSql = strSql + " AND PATIENT_ID=@p1";
                 strSql = strSql + " AND VISIT_ID=" + nVisitID.ToString() + "";
-                object objMonitorItemDate = DALUse.GetSingle(strSql);
+                object objMonitorItemDate = DALUse.GetSingle(strSql, objMonitorItem.ToString(), strPatientID);
                 if ((objMonitorItemDate != null) && (Convert.ToInt32(objMonitorItemDate.ToString()) > 0))
                 {
                     if (Convert.ToInt32(objTmp.ToString()) > 0)
@@ -1214,19 +1214,19 @@ namespace ELBEREX.MRQCWS
             }
             else
             {
-                strSql = " SELECT ITEM_CODE FROM EMR_MONITOR_WRITES_ITEM_DICT WHERE ITEM_CODE='" + objMonitorItem.ToString() + "'";
-                object objMonitorWriteItem = DALUse.GetSingle(strSql);
+                strSql = " SELECT ITEM_CODE FROM EMR_MONITOR_WRITES_ITEM_DICT WHERE ITEM_CODE=@p0";
+                object objMonitorWriteItem = DALUse.GetSingle(strSql, objMonitorItem.ToString());
                 if ((objMonitorWriteItem != null) && objMonitorWriteItem.ToString().Length > 0 && (Convert.ToInt32(objTmp.ToString()) == 0))
                 {
                     return 0;
                 }
                 strSql = "SELECT count(*) ";
                 strSql = strSql + " FROM EMR_ONLINE_MONITOR";
-                strSql = strSql + " WHERE ITEM_CODE='" + objMonitorItem.ToString() + "'";
-                strSql = strSql + " AND PATIENT_ID='" + strPatientID + "'";
+                strSql = strSql + " WHERE ITEM_CODE=@p0";
+                strSql = strSql + " AND PATIENT_ID=@p1";
                 strSql = strSql + " AND VISIT_ID=" + nVisitID.ToString() + "";
                 strSql = strSql + " AND (COMPLETED_DATE is not null AND COMPLETED_DATE>END_DATE)";
-                object objMonitorItemDate = DALUse.GetSingle(strSql);
+                object objMonitorItemDate = DALUse.GetSingle(strSql, objMonitorItem.ToString(), strPatientID);
                 if (objMonitorItemDate != null)
                 {
                     return Convert.ToInt32(objMonitorItemDate.ToString());
@@ -1239,8 +1239,8 @@ namespace ELBEREX.MRQCWS
         /// </summary>
         public static int getPatientEmrOnlineMonitorUnWriteItems(string strPatientID, int nVisitID, string strErrorCode)
         {
-            string strSql = " SELECT ITEM_CODE FROM EMR_MONITOR_WRITES_ITEM_DICT WHERE ERROR_CODE='" + strErrorCode + "'";
-            object objMonitorItem = DALUse.GetSingle(strSql);
+            string strSql = " SELECT ITEM_CODE FROM EMR_MONITOR_WRITES_ITEM_DICT WHERE ERROR_CODE=@p0";
+            object objMonitorItem = DALUse.GetSingle(strSql, strErrorCode);
             if (objMonitorItem != null)
             {
                 if (objMonitorItem.ToString().Length == 0)
@@ -1253,8 +1253,8 @@ namespace ELBEREX.MRQCWS
                 return 0;
             }
             bool blIsDischargeFlag = false;
-            strSql = "SELECT DISCHARGE_DATE_TIME FROM PAT_VISIT WHERE PATIENT_ID='" + strPatientID + "' AND VISIT_ID=" + nVisitID.ToString();
-            object objDischarge = DALUse.GetSingle(strSql);
+            strSql = "SELECT DISCHARGE_DATE_TIME FROM PAT_VISIT WHERE PATIENT_ID=@p0 AND VISIT_ID=" + nVisitID.ToString();
+            object objDischarge = DALUse.GetSingle(strSql, strPatientID);
             if (objDischarge != null)
             {
                 if (objDischarge.ToString().Length > 0)
@@ -1265,18 +1265,18 @@ namespace ELBEREX.MRQCWS
             if (blIsDischargeFlag == false)
             {
                 strSql = " SELECT Count(a.ITEM_CODE) FROM EMR_MONITOR_ITEM_DICT a, EMR_ONLINE_MONITOR b ";
-                strSql = strSql + " WHERE  a.ITEM_CODE=b.ITEM_CODE and a.MONITOR_LIMIT>0 AND b.END_DATE<" + DBCustomFunctionUse.ServerNowFunctionName() + " AND a.ITEM_CODE='" + objMonitorItem.ToString() + "' AND ";
-                strSql = strSql + " PATIENT_ID='" + strPatientID + "' AND VISIT_ID=" + nVisitID.ToString() + "";
-                object objMonitorItemUnWriteCount = DALUse.GetSingle(strSql);
+                strSql = strSql + " WHERE  a.ITEM_CODE=b.ITEM_CODE and a.MONITOR_LIMIT>0 AND b.END_DATE<" + DBCustomFunctionUse.ServerNowFunctionName() + " AND a.ITEM_CODE=@p0 AND ";
+                strSql = strSql + " PATIENT_ID=@p1 AND VISIT_ID=" + nVisitID.ToString() + "";
+                object objMonitorItemUnWriteCount = DALUse.GetSingle(strSql, objMonitorItem.ToString(), strPatientID);
                 if ((objMonitorItemUnWriteCount != null) && (objMonitorItemUnWriteCount.ToString().Length > 0) && (Convert.ToInt32(objMonitorItemUnWriteCount.ToString()) == 0))
                 {
                     return 0;
                 }
             }
             strSql = " SELECT Count(ITEM_CODE) FROM EMR_ONLINE_MONITOR  ";
-            strSql = strSql + " WHERE  ITEM_CODE ='" + objMonitorItem.ToString() + "' AND ";
-            strSql = strSql + " PATIENT_ID='" + strPatientID + "' AND VISIT_ID=" + nVisitID.ToString() + "";
-            object objMonitorItemCount = DALUse.GetSingle(strSql);
+            strSql = strSql + " WHERE  ITEM_CODE =@p0 AND ";
+            strSql = strSql + " PATIENT_ID=@p1 AND VISIT_ID=" + nVisitID.ToString() + "";
+            object objMonitorItemCount = DALUse.GetSingle(strSql, objMonitorItem.ToString(), strPatientID);
             if (objMonitorItemCount != null)
             {
                 if (objMonitorItemCount.ToString().Length > 0)
@@ -1297,12 +1297,12 @@ namespace ELBEREX.MRQCWS
             }
             strSql = "SELECT count(a.FILE_NO) ";
             strSql = strSql + " FROM MR_FILE_INDEX a ,MR_TEMPLET_INDEX b";
-            strSql = strSql + " WHERE a.PATIENT_ID='" + strPatientID + "'";
+            strSql = strSql + " WHERE a.PATIENT_ID=@p0";
             strSql = strSql + " AND a.VISIT_ID=" + nVisitID.ToString() + "";
             strSql = strSql + " AND a.FILE_FLAG<>'T'";
             strSql = strSql + " AND a.MR_CODE=b.MR_CODE ";
-            strSql = strSql + " AND b.MONITOR_CODE='" + objMonitorItem.ToString() + "'";
-            object objMonitorItemT = DALUse.GetSingle(strSql);
+            strSql = strSql + " AND b.MONITOR_CODE=@p1";
+            object objMonitorItemT = DALUse.GetSingle(strSql, strPatientID, objMonitorItem.ToString());
             if (objMonitorItemT != null)
             {
                 if (objMonitorItemT.ToString().Length == 0)
@@ -1352,9 +1352,9 @@ namespace ELBEREX.MRQCWS
                             nErrorCount = Convert.ToInt32(dr["ERROR_UNWRITE_TIMES"].ToString());
                         }
                         string strSql = "SELECT COUNT(FILE_NO) AS FINISHED_WRITE_TIMES FROM MR_FILE_INDEX a,MR_TEMPLET_INDEX b";
-                        strSql = strSql + " WHERE PATIENT_ID='" + strPatientID + "' AND VISIT_ID=" + nVisitID.ToString() + "";
-                        strSql = strSql + " AND a.MR_CODE=b.MR_CODE AND (b.MONITOR_CODE IN (SELECT ITEM_CODE FROM EMR_MONITOR_COUNT_VS_ITEM_DICT WHERE COUNT_ITEM_CODE='" + dr["ITEM_CODE"].ToString() + "'))";
-                        object objDoFinishedCount = DALUse.GetSingle(strSql);
+                        strSql = strSql + " WHERE PATIENT_ID=@p0 AND VISIT_ID=" + nVisitID.ToString() + "";
+                        strSql = strSql + " AND a.MR_CODE=b.MR_CODE AND (b.MONITOR_CODE IN (SELECT ITEM_CODE FROM EMR_MONITOR_COUNT_VS_ITEM_DICT WHERE COUNT_ITEM_CODE=@p1))";
+                        object objDoFinishedCount = DALUse.GetSingle(strSql, strPatientID, dr["ITEM_CODE"].ToString());
                         if (objDoFinishedCount != null)
                         {
                             dr["FINISHED_WRITE_TIMES"] = Convert.ToInt32(objDoFinishedCount.ToString());
@@ -1390,8 +1390,8 @@ namespace ELBEREX.MRQCWS
             DataSet dstEMSError = new DataSet();
             int nEMSErrorCount = 0;
             bool blIsCheck = true;
-            strSql = " SELECT a.*,b.IS_CHECK_ERROR FROM EMR_MONITOR_SPECIAL_ERROR a,EMR_ERROR_DICT b WHERE a.ERROR_CODE=b.ERROR_CODE AND a.ERROR_CODE='" + strErrorCode + "'";
-            dstEMSError = DALUse.Query(strSql);
+            strSql = " SELECT a.*,b.IS_CHECK_ERROR FROM EMR_MONITOR_SPECIAL_ERROR a,EMR_ERROR_DICT b WHERE a.ERROR_CODE=b.ERROR_CODE AND a.ERROR_CODE=@p0";
+            dstEMSError = DALUse.Query(strSql, strErrorCode);
             if (dstEMSError.Tables.Count > 0)
             {
                 dtbEMSError = dstEMSError.Tables[0];
@@ -1411,8 +1411,8 @@ namespace ELBEREX.MRQCWS
                     if (nTimeLimit > 0)
                     {
                         int nPassTime = 0;
-                        strSql = "SELECT floor((" + DBCustomFunctionUse.DateDiffDay(DBCustomFunctionUse.ServerNowFunctionName(), "ADMISSION_DATE_TIME") + ")*24) as passtime FROM PAT_VISIT WHERE PATIENT_ID='" + strPatientID + "' AND VISIT_ID=" + nVisitID.ToString();
-                        object objPassTime = DALUse.GetSingle(strSql);
+                        strSql = "SELECT floor((" + DBCustomFunctionUse.DateDiffDay(DBCustomFunctionUse.ServerNowFunctionName(), "ADMISSION_DATE_TIME") + ")*24) as passtime FROM PAT_VISIT WHERE PATIENT_ID=@p0 AND VISIT_ID=" + nVisitID.ToString();
+                        object objPassTime = DALUse.GetSingle(strSql, strPatientID);
                         if (objPassTime != null)
                         {
                             if (objPassTime.ToString().Length > 0)
@@ -1433,13 +1433,14 @@ namespace ELBEREX.MRQCWS
                         if ((dst.Tables.Count > 0) && (dst.Tables[0].Rows.Count > 0))
                         {
                             strSql = "";
+                            List<object> lstDiagnoseCodes = new List<object>();//IN中的诊断代码按参数传值：@p0、@p1…依次取其值
                             foreach (DataRow dr in dst.Tables[0].Rows)
                             {
                                 string strTmp = "select count(DIAGNOSIS_CODE) as DIAGNOSIS_COUNT from PAT_DIAGNOSIS ";
-                                strTmp = strTmp + " where patient_id='" + strPatientID + "' and visit_id=" + nVisitID.ToString() + "";
-                                strTmp = strTmp + " and DIAGNOSIS_CODE like '" + dr["DIAGNOSIS_CODE"].ToString() + "' ";
+                                strTmp = strTmp + " where patient_id=@p0 and visit_id=" + nVisitID.ToString() + "";
+                                strTmp = strTmp + " and DIAGNOSIS_CODE like @p1 ";
                                 bool blFlag = false;
-                                object objTmp = DALUse.GetSingle(strTmp);
+                                object objTmp = DALUse.GetSingle(strTmp, strPatientID, dr["DIAGNOSIS_CODE"].ToString());
                                 if ((objTmp != null) && objTmp.ToString().Length > 0 && (objTmp.ToString() != "0"))
                                 {
                                     blFlag = true;
@@ -1448,12 +1449,13 @@ namespace ELBEREX.MRQCWS
                                 {
                                     if (strSql.Length > 0)
                                     {
-                                        strSql = strSql + ",'" + dr["DIAGNOSIS_CODE"].ToString() + "'";
+                                        strSql = strSql + ",@p" + lstDiagnoseCodes.Count;
                                     }
                                     else
                                     {
-                                        strSql = "'" + dr["DIAGNOSIS_CODE"].ToString() + "'";
+                                        strSql = "@p" + lstDiagnoseCodes.Count;
                                     }
+                                    lstDiagnoseCodes.Add(dr["DIAGNOSIS_CODE"].ToString());
                                 }
                             }
                             if (strSql.Length > 0)
@@ -1463,7 +1465,7 @@ namespace ELBEREX.MRQCWS
                                 strSql = strSql + " FROM EMR_MONITOR_DIAGNOSE_VS_ORDER WHERE DIAGNOSIS_CODE in (" + strDiagnoseCodes + ") ";
                                 DataTable dtbDiagnoseItems = new DataTable();
                                 DataSet dstDiagnoseItems = new DataSet();
-                                dstDiagnoseItems = DALUse.Query(strSql);
+                                dstDiagnoseItems = DALUse.Query(strSql, lstDiagnoseCodes.ToArray());
                                 if (dstDiagnoseItems.Tables.Count > 0)
                                 {
                                     dtbDiagnoseItems = dstDiagnoseItems.Tables[0];
@@ -1503,19 +1505,19 @@ namespace ELBEREX.MRQCWS
                             //获取执行项目
                             DataTable dtbMECResult = new DataTable();
                             DataSet dstMECResult = new DataSet();
-                            strSql = "SELECT DEPT_CODE FROM PATS_IN_HOSPITAL  WHERE PATIENT_ID='";
-                            strSql = strSql + strPatientID + "' AND VISIT_ID=" + nVisitID.ToString() + "";
-                            object objDeptCode = DALUse.GetSingle(strSql);
+                            strSql = "SELECT DEPT_CODE FROM PATS_IN_HOSPITAL  WHERE PATIENT_ID=@p0";
+                            strSql = strSql + " AND VISIT_ID=" + nVisitID.ToString() + "";
+                            object objDeptCode = DALUse.GetSingle(strSql, strPatientID);
                             strSql = "SELECT a.ITEM_CODE,a.ITEM_NAME,CLINIC_GROUP_CODE,CLINIC_GROUP_NAME,0 as DO_CLINIC_ITEM  ";
                             strSql = strSql + " FROM EMR_MONITOR_EXAM_ITEM_DICT a,EMR_MONITOR_EXAM_ITEMS b  ";
                             strSql = strSql + " WHERE (a.ITEM_CODE=b.MONITOR_EXMA_ITEM_CODE) ";
                             strSql = strSql + " AND ( a.DEPT_CODE='*' ";
                             if ((objDeptCode != null) && (objDeptCode.ToString().Length > 0))
                             {
-                                strSql = strSql + " or a.DEPT_CODE='" + objDeptCode.ToString() + "' ";
+                                strSql = strSql + " or a.DEPT_CODE=@p0 ";
                             }
                             strSql = strSql + " ) ";
-                            dstMECResult = DALUse.Query(strSql);
+                            dstMECResult = DALUse.Query(strSql, objDeptCode);
                             if (dstMECResult.Tables.Count > 0)
                             {
                                 DataSet dsGloalOrder = new DataSet();
@@ -1529,11 +1531,11 @@ namespace ELBEREX.MRQCWS
                                 foreach (DataRow drMECResult in dtbMECResult.Rows)
                                 {
                                     bool blExistFlag = false;
-                                    strSql = "select count(*) as totalcount from EMR_PAT_MONITOR_EXAM_ITEM where PATIENT_ID='" + strPatientID + "' AND VISIT_ID=" + nVisitID.ToString();
-                                    strSql = strSql + " AND MONITOR_EXMA_ITEM_CODE='" + drMECResult["ITEM_CODE"].ToString() + "' ";
-                                    strSql = strSql + " AND CLINIC_GROUP_CODE='" + drMECResult["CLINIC_GROUP_CODE"].ToString() + "' ";
+                                    strSql = "select count(*) as totalcount from EMR_PAT_MONITOR_EXAM_ITEM where PATIENT_ID=@p0 AND VISIT_ID=" + nVisitID.ToString();
+                                    strSql = strSql + " AND MONITOR_EXMA_ITEM_CODE=@p1 ";
+                                    strSql = strSql + " AND CLINIC_GROUP_CODE=@p2 ";
                                     strSql = strSql + " AND ISCHECKED>0";
-                                    object objCheckCount = DALUse.GetSingle(strSql);
+                                    object objCheckCount = DALUse.GetSingle(strSql, strPatientID, drMECResult["ITEM_CODE"].ToString(), drMECResult["CLINIC_GROUP_CODE"].ToString());
                                     if ((objCheckCount != null) && (objCheckCount.ToString().Length > 0) && (Convert.ToInt32(objCheckCount.ToString()) > 0))
                                     {
                                         blExistFlag = true;
@@ -1545,8 +1547,8 @@ namespace ELBEREX.MRQCWS
                                         DataSet dstClinicItem = new DataSet();
                                         strSql = "SELECT CLINIC_ITEM_CLASS,CLINIC_ITEM_CODE, CLINIC_ITEM_NAME ";
                                         strSql = strSql + " FROM EMR_MONITOR_EXAM_VS_CLINIC  ";
-                                        strSql = strSql + " WHERE CLINIC_GROUP_CODE='" + drMECResult["CLINIC_GROUP_CODE"].ToString() + "'";
-                                        dstClinicItem = DALUse.Query(strSql);
+                                        strSql = strSql + " WHERE CLINIC_GROUP_CODE=@p0";
+                                        dstClinicItem = DALUse.Query(strSql, drMECResult["CLINIC_GROUP_CODE"].ToString());
                                         if (dstClinicItem.Tables.Count > 0)
                                         {
                                             dtbClinicCheckItem = dstClinicItem.Tables[0];
@@ -1602,11 +1604,11 @@ namespace ELBEREX.MRQCWS
         {
             string strSql = "SELECT sum( ERROR_NUMBERS) ";
             strSql = strSql + " FROM EMR_FIRST_PAGE_GRADE";
-            strSql = strSql + " WHERE ERROR_CODE='" + strErrorCode + "'";
-            strSql = strSql + " AND PATIENT_ID='" + strPatientID + "'";
+            strSql = strSql + " WHERE ERROR_CODE=@p0";
+            strSql = strSql + " AND PATIENT_ID=@p1";
             strSql = strSql + " AND VISIT_ID=" + nVisitID.ToString() + "";
-            strSql = strSql + " AND SCORE_TYPE_FLAG=" + strScoreTypeFlag + "";
-            object objError = DALUse.GetSingle(strSql);
+            strSql = strSql + " AND SCORE_TYPE_FLAG=@p2";
+            object objError = DALUse.GetSingle(strSql, strErrorCode, strPatientID, Convert.ToInt32(strScoreTypeFlag));
             if (objError != null)
             {
                 return Convert.ToInt32(objError.ToString());
@@ -1624,9 +1626,9 @@ namespace ELBEREX.MRQCWS
             strSql = strSql + " ,ERROR_TYPE_NAME,ERROR_STANDARD,ERROR_NUMBERS,ERROR_TOTAL_SCORE,ERROR_CONFIRM,ERROR_COMMIT";
             strSql = strSql + ",DOCTOR_ID,SEND_USER_ID,ERROR_CODE,ERROR_REMARK ";
             strSql = strSql + " FROM EMR_ERROR_DETAIL";
-            strSql = strSql + " WHERE PATIENT_ID='" + strPatientID + "' AND VISIT_ID=" + nVisitID.ToString() + "";
+            strSql = strSql + " WHERE PATIENT_ID=@p0 AND VISIT_ID=" + nVisitID.ToString() + "";
             strSql = strSql + " ORDER BY  SEND_DATE DESC ";
-            dstErrorList = DALUse.Query(strSql);
+            dstErrorList = DALUse.Query(strSql, strPatientID);
             if (dstErrorList.Tables.Count > 0)
             {
                 dtbErrorList = dstErrorList.Tables[0];
@@ -1660,14 +1662,14 @@ namespace ELBEREX.MRQCWS
             strSql = strSql + " c.VISIT_ID,c.REQUEST_DOCTOR_ID,c.DEPT_CODE";
             strSql = strSql + " FROM PAT_MASTER_INDEX a,MR_ON_LINE c ";
             strSql = strSql + " WHERE ( " + DBCustomFunctionUse.GetJoinString("c.PATIENT_ID", "a.PATIENT_ID") + " ) AND  ";
-            strSql = strSql + " ( a.PATIENT_ID = '" + strPatientID + "') AND  ";
+            strSql = strSql + " ( a.PATIENT_ID = @p0) AND  ";
             strSql = strSql + " ( c.VISIT_ID = " + nVisitID.ToString() + ") ";
             strSql = strSql + " order by c.request_date_time desc ";
-            dsPatientInfo = DALUse.Query(strSql);
+            dsPatientInfo = DALUse.Query(strSql, strPatientID);
             if (dsPatientInfo.Tables[0].Rows.Count == 0)
             {
                 //已提交（已签收未归档）的病历不在MR_ON_LINE中，取MR_ON_LINE_COMMIT
-                dsPatientInfo = DALUse.Query(strSql.Replace("MR_ON_LINE c", "MR_ON_LINE_COMMIT c"));
+                dsPatientInfo = DALUse.Query(strSql.Replace("MR_ON_LINE c", "MR_ON_LINE_COMMIT c"), strPatientID);
             }
             if (dsPatientInfo.Tables.Count > 0)
             {
@@ -1681,8 +1683,8 @@ namespace ELBEREX.MRQCWS
             DataSet dsPatientInfo = new DataSet();
             string strSql = "SELECT a.PATIENT_ID,a.NAME,a.SEX,a.DATE_OF_BIRTH";
             strSql = strSql + " FROM PAT_MASTER_INDEX a ";
-            strSql = strSql + " WHERE ( a.PATIENT_ID = '" + strPatientID + "')";
-            dsPatientInfo = DALUse.Query(strSql);
+            strSql = strSql + " WHERE ( a.PATIENT_ID = @p0)";
+            dsPatientInfo = DALUse.Query(strSql, strPatientID);
             if (dsPatientInfo.Tables.Count > 0)
             {
                 dtbPatientInfo = dsPatientInfo.Tables[0];
@@ -1698,9 +1700,9 @@ namespace ELBEREX.MRQCWS
             DataSet dsPatientInfo = new DataSet();
             string strSql = "SELECT  c.VISIT_ID,c.REQUEST_DOCTOR_ID,c.DEPT_CODE";
             strSql = strSql + " FROM MR_ON_LINE c ";
-            strSql = strSql + " WHERE  ( c.PATIENT_ID = '" + strPatientID + "') AND  ";
+            strSql = strSql + " WHERE  ( c.PATIENT_ID = @p0) AND  ";
             strSql = strSql + " ( c.VISIT_ID = " + nVisitID.ToString() + ") ";
-            dsPatientInfo = DALUse.Query(strSql);
+            dsPatientInfo = DALUse.Query(strSql, strPatientID);
             if (dsPatientInfo.Tables[0].Rows.Count > 0)
             {
                 dtbPatientInfo = dsPatientInfo.Tables[0];
@@ -1709,9 +1711,9 @@ namespace ELBEREX.MRQCWS
             {
                 strSql = "SELECT  c.VISIT_ID,c.REQUEST_DOCTOR_ID,c.DEPT_CODE";
                 strSql = strSql + " FROM MR_ON_LINE_COMMIT c ";
-                strSql = strSql + " WHERE  ( c.PATIENT_ID = '" + strPatientID + "') AND  ";
+                strSql = strSql + " WHERE  ( c.PATIENT_ID = @p0) AND  ";
                 strSql = strSql + " ( c.VISIT_ID = " + nVisitID.ToString() + ") ";
-                dsPatientInfo = DALUse.Query(strSql);
+                dsPatientInfo = DALUse.Query(strSql, strPatientID);
                 if (dsPatientInfo.Tables.Count > 0)
                 {
                     dtbPatientInfo = dsPatientInfo.Tables[0];
@@ -1726,18 +1728,18 @@ namespace ELBEREX.MRQCWS
             switch (strDoctorNurse)
             {
                 case "1":
-                    strSql = "select mr_doctor_score from pat_visit where patient_id='" + strPatientID + "' and visit_id=" + nVisitID.ToString();
+                    strSql = "select mr_doctor_score from pat_visit where patient_id=@p0 and visit_id=" + nVisitID.ToString();
                     break;
                 case "2":
-                    strSql = "select mr_nurse_score from pat_visit where patient_id='" + strPatientID + "' and visit_id=" + nVisitID.ToString();
+                    strSql = "select mr_nurse_score from pat_visit where patient_id=@p0 and visit_id=" + nVisitID.ToString();
                     break;
                 case "3":
-                    strSql = "select mr_score from pat_visit where patient_id='" + strPatientID + "' and visit_id=" + nVisitID.ToString();
+                    strSql = "select mr_score from pat_visit where patient_id=@p0 and visit_id=" + nVisitID.ToString();
                     break;
                 case "9":
                     return true;
             }
-            object objScore = DALUse.GetSingle(strSql);
+            object objScore = DALUse.GetSingle(strSql, strPatientID);
             if (objScore != null)
             {
                 if (Convert.ToDouble(objScore.ToString()) > 0)
@@ -1760,8 +1762,8 @@ namespace ELBEREX.MRQCWS
         public static int getPatientErrorItemCountByCodeSeperate(string strPatientID, int nVisitID, string strErrorCode)
         {
             string strSql = "";
-            strSql = "SELECT DISCHARGE_DATE_TIME FROM PAT_VISIT WHERE PATIENT_ID='" + strPatientID + "' AND VISIT_ID=" + nVisitID.ToString();
-            object objDischg = DALUse.GetSingle(strSql);
+            strSql = "SELECT DISCHARGE_DATE_TIME FROM PAT_VISIT WHERE PATIENT_ID=@p0 AND VISIT_ID=" + nVisitID.ToString();
+            object objDischg = DALUse.GetSingle(strSql, strPatientID);
             if (objDischg == null)
             {
                 return 0;
@@ -1775,7 +1777,7 @@ namespace ELBEREX.MRQCWS
                     strSql = "SELECT count(*) ";
                     strSql = strSql + " FROM PAT_VISIT";
                     strSql = strSql + " WHERE (DIRECTOR IS NULL or DIRECTOR='')";
-                    strSql = strSql + " AND PATIENT_ID='" + strPatientID + "'";
+                    strSql = strSql + " AND PATIENT_ID=@p0";
                     strSql = strSql + " AND VISIT_ID=" + nVisitID.ToString() + "";
                     break;
                 case "A04":
@@ -1783,7 +1785,7 @@ namespace ELBEREX.MRQCWS
                     strSql = "SELECT count(*) ";
                     strSql = strSql + " FROM PAT_VISIT";
                     strSql = strSql + " WHERE (ATTENDING_DOCTOR IS NULL or ATTENDING_DOCTOR='')";
-                    strSql = strSql + " AND PATIENT_ID='" + strPatientID + "'";
+                    strSql = strSql + " AND PATIENT_ID=@p0";
                     strSql = strSql + " AND VISIT_ID=" + nVisitID.ToString() + "";
                     break;
                 case "A05":
@@ -1791,7 +1793,7 @@ namespace ELBEREX.MRQCWS
                     strSql = "SELECT count(*) ";
                     strSql = strSql + " FROM PAT_VISIT";
                     strSql = strSql + " WHERE (DOCTOR_IN_CHARGE IS NULL or DOCTOR_IN_CHARGE='')";
-                    strSql = strSql + " AND PATIENT_ID='" + strPatientID + "'";
+                    strSql = strSql + " AND PATIENT_ID=@p0";
                     strSql = strSql + " AND VISIT_ID=" + nVisitID.ToString() + "";
                     break;
                 case "A06":
@@ -1799,9 +1801,9 @@ namespace ELBEREX.MRQCWS
                     strSql = "SELECT count(*) ";
                     strSql = strSql + " FROM DIAGNOSIS";
                     strSql = strSql + " WHERE (DIAGNOSIS_TYPE='1')";
-                    strSql = strSql + " AND PATIENT_ID='" + strPatientID + "'";
+                    strSql = strSql + " AND PATIENT_ID=@p0";
                     strSql = strSql + " AND VISIT_ID=" + nVisitID.ToString() + "";
-                    objTemp = DALUse.GetSingle(strSql);
+                    objTemp = DALUse.GetSingle(strSql, strPatientID);
                     if ((objTemp != null) && (Convert.ToInt32(objTemp.ToString()) > 0))
                     {
                         return 0;
@@ -1815,9 +1817,9 @@ namespace ELBEREX.MRQCWS
                     strSql = "SELECT count(*) ";
                     strSql = strSql + " FROM DIAGNOSIS";
                     strSql = strSql + " WHERE (DIAGNOSIS_TYPE='2')";
-                    strSql = strSql + " AND PATIENT_ID='" + strPatientID + "'";
+                    strSql = strSql + " AND PATIENT_ID=@p0";
                     strSql = strSql + " AND VISIT_ID=" + nVisitID.ToString() + "";
-                    objTemp = DALUse.GetSingle(strSql);
+                    objTemp = DALUse.GetSingle(strSql, strPatientID);
                     if ((objTemp != null) && (Convert.ToInt32(objTemp.ToString()) > 0))
                     {
                         return 0;
@@ -1831,9 +1833,9 @@ namespace ELBEREX.MRQCWS
                     strSql = "SELECT count(*) ";
                     strSql = strSql + " FROM DIAGNOSIS";
                     strSql = strSql + " WHERE (DIAGNOSIS_TYPE='3')";
-                    strSql = strSql + " AND PATIENT_ID='" + strPatientID + "'";
+                    strSql = strSql + " AND PATIENT_ID=@p0";
                     strSql = strSql + " AND VISIT_ID=" + nVisitID.ToString() + "";
-                    objTemp = DALUse.GetSingle(strSql);
+                    objTemp = DALUse.GetSingle(strSql, strPatientID);
                     if ((objTemp != null) && (Convert.ToInt32(objTemp.ToString()) > 0))
                     {
                         return 0;
@@ -1845,7 +1847,7 @@ namespace ELBEREX.MRQCWS
             }
             if (strSql.Length > 0)
             {
-                object objCount = DALUse.GetSingle(strSql);
+                object objCount = DALUse.GetSingle(strSql, strPatientID);
                 if (objCount != null)
                 {
                     return Convert.ToInt32(objCount.ToString());
@@ -1874,8 +1876,8 @@ namespace ELBEREX.MRQCWS
         {
             string strSql;
             int nHasMonitor = 0;
-            strSql = " SELECT ITEM_CODE FROM EMR_MONITOR_ITEM_DICT WHERE ERROR_CODE='" + strErrorCode + "'";
-            object objMonitorItem = DALUse.GetSingle(strSql);
+            strSql = " SELECT ITEM_CODE FROM EMR_MONITOR_ITEM_DICT WHERE ERROR_CODE=@p0";
+            object objMonitorItem = DALUse.GetSingle(strSql, strErrorCode);
             if (objMonitorItem != null)
             {
                 if (objMonitorItem.ToString().Length > 0)
@@ -1885,8 +1887,8 @@ namespace ELBEREX.MRQCWS
             }
             if (nHasMonitor == 0)
             {
-                strSql = " SELECT ITEM_CODE FROM EMR_MONITOR_WRITES_ITEM_DICT WHERE ERROR_CODE='" + strErrorCode + "'";
-                objMonitorItem = DALUse.GetSingle(strSql);
+                strSql = " SELECT ITEM_CODE FROM EMR_MONITOR_WRITES_ITEM_DICT WHERE ERROR_CODE=@p0";
+                objMonitorItem = DALUse.GetSingle(strSql, strErrorCode);
                 if (objMonitorItem != null)
                 {
                     if (objMonitorItem.ToString().Length > 0)
@@ -1926,8 +1928,8 @@ namespace ELBEREX.MRQCWS
             }
             if (nHasMonitor == 0)
             {
-                strSql = " SELECT ERROR_CODE FROM EMR_MONITOR_SPECIAL_ERROR WHERE ERROR_CODE='" + strErrorCode + "'";
-                objMonitorItem = DALUse.GetSingle(strSql);
+                strSql = " SELECT ERROR_CODE FROM EMR_MONITOR_SPECIAL_ERROR WHERE ERROR_CODE=@p0";
+                objMonitorItem = DALUse.GetSingle(strSql, strErrorCode);
                 if (objMonitorItem != null)
                 {
                     if (objMonitorItem.ToString().Length > 0)
@@ -1947,10 +1949,10 @@ namespace ELBEREX.MRQCWS
             DataSet dstErrorItem = new DataSet();
             string strSql = "select t.error_type_name as ERROR_TYPE,t.error_name,t.error_standard,t.error_numbers as ERROR_COUNTS " +
                 " from emr_first_page_grade t " +
-                " where t.patient_id='" + strPatientId + "' and t.visit_id=" + strVisitId +
-                " and t.score_type_flag=" + strDoctorNurse;
+                " where t.patient_id=@p0 and t.visit_id=@p1" +
+                " and t.score_type_flag=@p2";
 
-            dstErrorItem = DALUse.Query(strSql);
+            dstErrorItem = DALUse.Query(strSql, strPatientId, Convert.ToInt32(strVisitId), Convert.ToInt32(strDoctorNurse));
             if (dstErrorItem.Tables.Count > 0)
             {
                 dtbErrorItem = dstErrorItem.Tables[0];
@@ -2009,8 +2011,8 @@ namespace ELBEREX.MRQCWS
         {
             DataTable dtDetailError = new DataTable();
             string strSql = "select distinct ERROR_CODE from emr_error_detail "
-                + " where patient_id='" + strPatientID + "' and visit_id=" + strVisitID + " ";
-            dtDetailError = DALUse.Query(strSql).Tables[0];
+                + " where patient_id=@p0 and visit_id=@p1 ";
+            dtDetailError = DALUse.Query(strSql, strPatientID, Convert.ToInt32(strVisitID)).Tables[0];
             foreach (DataRow dr in dtErrorItem.Rows)
             {
                 foreach (DataRow dr1 in dtDetailError.Rows)
@@ -2031,15 +2033,16 @@ namespace ELBEREX.MRQCWS
             string strSql;
             string strReturn = "";
             strSql = "SELECT MR_DOCTOR_PART_STATUS,PAPER_MR_RECEIVE_DATE,CATALOG_DATE,PAPER_MR_RECEIVE_OPERATOR,MR_BACK_DATE_TIME,PAPER_MR_RECEIVE_OPER_DATE,CATALOGER,MRQC_DOCT_DATE_TIME,MRQC_DOCT_ID,PAPER_MR_RECEIVER FROM PAT_VISIT  WHERE ";
-            strSql = strSql + " PATIENT_ID='" + strPatientID + "'  AND VISIT_ID=" + nVisitID + "";
+            strSql = strSql + " PATIENT_ID=@p0  AND VISIT_ID=" + nVisitID + "";
             DataSet ds = new DataSet();
             DataRow dr;
-            ds = DALUse.Query(strSql);
+            ds = DALUse.Query(strSql, strPatientID);
             if ((ds.Tables.Count > 0) && (ds.Tables[0].Rows.Count > 0))
             {
                 dr = ds.Tables[0].Rows[0];
+                //返回的语句由调用者在其事务中执行，不带参数，字符串值中的单引号转义
                 strReturn = "INSERT INTO MR_FILE_INDEX_CALLBACK_STATUS(PATIENT_ID,VISIT_ID,APPLY_DATE_TIME,MR_DOCTOR_PART_STATUS,MR_BACK_DATE_TIME,PAPER_MR_RECEIVE_DATE,PAPER_MR_RECEIVE_OPER_DATE,CATALOG_DATE,PAPER_MR_RECEIVE_OPERATOR,CATALOGER,MRQC_DOCT_DATE_TIME,MRQC_DOCT_ID,PAPER_MR_RECEIVER) VALUES('";
-                strReturn = strReturn + strPatientID + "'," + nVisitID + ",";
+                strReturn = strReturn + strPatientID.Replace("'", "''") + "'," + nVisitID + ",";
                 strReturn = strReturn + DBCustomFunctionUse.ServerNowFunctionName() + ",";
                 strReturn = strReturn + (dr["MR_DOCTOR_PART_STATUS"].ToString().Trim() == "" ? "NULL" : dr["MR_DOCTOR_PART_STATUS"].ToString()) + ",";
                 strReturn = strReturn + (dr["MR_BACK_DATE_TIME"].ToString().Trim() == "" ? "NULL" : DBCustomFunctionUse.ToDate(dr["MR_BACK_DATE_TIME"].ToString(), false, false));
@@ -2049,12 +2052,12 @@ namespace ELBEREX.MRQCWS
                 strReturn = strReturn + (dr["PAPER_MR_RECEIVE_OPER_DATE"].ToString().Trim() == "" ? "NULL" : DBCustomFunctionUse.ToDate(dr["PAPER_MR_RECEIVE_OPER_DATE"].ToString(), false, false));
                 strReturn = strReturn + ",";
                 strReturn = strReturn + (dr["CATALOG_DATE"].ToString().Trim() == "" ? "NULL" : DBCustomFunctionUse.ToDate(dr["CATALOG_DATE"].ToString(), false, false));
-                strReturn = strReturn + ",'" + dr["PAPER_MR_RECEIVE_OPERATOR"].ToString() + "'";
-                strReturn = strReturn + ",'" + dr["CATALOGER"].ToString() + "',";
+                strReturn = strReturn + ",'" + dr["PAPER_MR_RECEIVE_OPERATOR"].ToString().Replace("'", "''") + "'";
+                strReturn = strReturn + ",'" + dr["CATALOGER"].ToString().Replace("'", "''") + "',";
                 strReturn = strReturn + (dr["MRQC_DOCT_DATE_TIME"].ToString().Trim() == "" ? "NULL" : DBCustomFunctionUse.ToDate(dr["MRQC_DOCT_DATE_TIME"].ToString(), false, false));
                 strReturn = strReturn + ",";
-                strReturn = strReturn + ("'" + dr["MRQC_DOCT_ID"].ToString() + "',");
-                strReturn = strReturn + ("'" + dr["PAPER_MR_RECEIVER"].ToString() + "')");
+                strReturn = strReturn + ("'" + dr["MRQC_DOCT_ID"].ToString().Replace("'", "''") + "',");
+                strReturn = strReturn + ("'" + dr["PAPER_MR_RECEIVER"].ToString().Replace("'", "''") + "')");
             }
             return strReturn;
         }
@@ -2073,12 +2076,12 @@ namespace ELBEREX.MRQCWS
         {
             List<string> strSqlArray = new List<string>();
             string strSql = "select a.* from mr_file_index a,mr_templet_index b where a.mr_class=b.mr_class and a.mr_code=b.mr_code and b.call_back_flag=1 " +
-                " and a.patient_id='" + strPatientID + "' and a.visit_id=" + nVisitID + "";
+                " and a.patient_id=@p0 and a.visit_id=" + nVisitID + "";
             DataTable dt = new DataTable();
-            dt = DALUse.Query(strSql).Tables[0];
+            dt = DALUse.Query(strSql, strPatientID).Tables[0];
             foreach (DataRow dr in dt.Rows)
             {
-                strSql = "update mr_file_index set edit_disable=1 where patient_id='" + strPatientID + "' and visit_id=" + nVisitID + " and FILE_NO=" + dr["FILE_NO"].ToString() + "";
+                strSql = "update mr_file_index set edit_disable=1 where patient_id=@p0 and visit_id=" + nVisitID + " and FILE_NO=" + dr["FILE_NO"].ToString() + "";
                 strSqlArray.Add(strSql);
             }
             string[] strSQLArray = new string[strSqlArray.Count];
@@ -2089,7 +2092,7 @@ namespace ELBEREX.MRQCWS
 
             if (strSQLArray.Length > 0)
             {
-                if (DALUse.ExecuteSqlTran(strSQLArray) == true)
+                if (DALUse.ExecuteSqlTran(strSQLArray, strPatientID) == true)
                 {
                     return true;
                 }
