@@ -1044,19 +1044,19 @@ namespace ELBEREX.MRQCWS
             DataTable dtbErrorType = new DataTable();
             DataSet dstErrorType = new DataSet();
             string strSql = "SELECT ERROR_TYPE,ERROR_TYPE_CODE,ERROR_SCORE,ERROR_STYLE ";
-            strSql = strSql + " FROM EMR_ERROR_TYPE";
+            strSql = strSql + " FROM EMR_ERROR_TYPE WHERE 1=1";
             if (strDoctorNurse != "")
             {
                 switch (strDoctorNurse)
                 {
                     case "1":
-                        strSql = strSql + " WHERE ERROR_DOCTOR_NURSE=" + strDoctorNurse + " ";
+                        strSql = strSql + " AND ERROR_DOCTOR_NURSE=" + strDoctorNurse + " ";
                         break;
                     case "2":
-                        strSql = strSql + " WHERE ERROR_DOCTOR_NURSE=" + strDoctorNurse + " ";
+                        strSql = strSql + " AND ERROR_DOCTOR_NURSE=" + strDoctorNurse + " ";
                         break;
                     case "3":
-                        strSql = strSql + " WHERE ERROR_DOCTOR_NURSE=1 ";
+                        strSql = strSql + " AND ERROR_DOCTOR_NURSE=1 ";
                         break;
                 }
             }
@@ -1976,19 +1976,19 @@ namespace ELBEREX.MRQCWS
             decimal decScore = 0;
             DataSet dstQC = new DataSet();
             string strSql = "SELECT ERROR_TYPE,ERROR_TYPE_CODE,ERROR_SCORE ";
-            strSql = strSql + " FROM EMR_ERROR_TYPE";
+            strSql = strSql + " FROM EMR_ERROR_TYPE WHERE 1=1";
             if (strDoctorNurse != "")
             {
                 switch (strDoctorNurse)
                 {
                     case "1":
-                        strSql = strSql + " WHERE ERROR_DOCTOR_NURSE=" + strDoctorNurse + " ";
+                        strSql = strSql + " AND ERROR_DOCTOR_NURSE=" + strDoctorNurse + " ";
                         break;
                     case "2":
-                        strSql = strSql + " WHERE ERROR_DOCTOR_NURSE=" + strDoctorNurse + " ";
+                        strSql = strSql + " AND ERROR_DOCTOR_NURSE=" + strDoctorNurse + " ";
                         break;
                     case "3":
-                        strSql = strSql + " WHERE ERROR_DOCTOR_NURSE=1 ";
+                        strSql = strSql + " AND ERROR_DOCTOR_NURSE=1 ";
                         break;
                 }
             }
