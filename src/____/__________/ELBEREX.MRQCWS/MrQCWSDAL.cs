@@ -1583,7 +1583,7 @@ namespace ELBEREX.MRQCWS
                         }
                         catch (Exception ex)
                         {
-                            ex.ToString();
+                            MessageBox.Show(ex.Message);
                         }
                     }
                 }
