@@ -109,12 +109,12 @@ namespace ELBEREX.MRQCWS
                 }
 
                 string strQueryMrInfo = "SELECT * FROM MR_FILE_INDEX WHERE ";
-                strQueryMrInfo += " PATIENT_ID='" + dr.Cells["PATIENT_ID"].Value.ToString() + "'";
+                strQueryMrInfo += " PATIENT_ID=@p0";
                 strQueryMrInfo += " AND VISIT_ID=" + dr.Cells["VISIT_ID"].Value.ToString();
                 strQueryMrInfo += " AND FILE_NO=" + dr.Cells["FILE_NO"].Value.ToString();
 
                 DataSet dsResult = new DataSet();
-                dsResult = DALUse.Query(strQueryMrInfo);
+                dsResult = DALUse.Query(strQueryMrInfo, dr.Cells["PATIENT_ID"].Value.ToString());
                 if (dsResult != null && dsResult.Tables.Count > 0)
                 {
                     DataRow dr1 = dsResult.Tables[0].Rows[0];
@@ -148,24 +148,24 @@ namespace ELBEREX.MRQCWS
                     string[] strSQLs = new string[2];
                     strSQLs[0] = "UPDATE MR_FILE_INDEX_EDIT_APPLY SET STATUS=1,";
                     strSQLs[0] += " APPROVE_DATE_TIME=" + DBCustomFunctionUse.ToDate(dtApproveTime.ToString(), false, false) + ",";
-                    strSQLs[0] += " APPROVE_USER_ID='" + EmrSysPubVar.getUserID() + "',";
-                    strSQLs[0] += " APPROVE_USER_NAME='" + EmrSysPubVar.getOperator() + "',";
-                    strSQLs[0] += " APPROVE_DEPT_CODE='" + EmrSysPubVar.getDeptCode() + "' ";
+                    strSQLs[0] += " APPROVE_USER_ID=@p1,";
+                    strSQLs[0] += " APPROVE_USER_NAME=@p2,";
+                    strSQLs[0] += " APPROVE_DEPT_CODE=@p3 ";
 
                     strSQLs[0] += " ,APPLY_REMARK='" + SqlEscape(strApprovalInfo) + "' ";
 
-                    strSQLs[0] += " WHERE PATIENT_ID='" + strPatientIdInTopic + "' AND VISIT_ID=" + iVisitIdInTopic;
+                    strSQLs[0] += " WHERE PATIENT_ID=@p0 AND VISIT_ID=" + iVisitIdInTopic;
                     strSQLs[0] += " AND FILE_NO=" + iMRFileNOInTopic.ToString() + " AND APPLY_DATE_TIME=" + DBCustomFunctionUse.ToDate(dtApplyTime.ToString(), false, false);
 
                     int iFileFlag = iMrStatus - 1;
                     strSQLs[1] = "UPDATE MR_FILE_INDEX SET FILE_EDIT_APPLY_PRIORITY=" + iMrStatus.ToString() + ",";
                     strSQLs[1] += "FILE_FLAG='" + iFileFlag.ToString() + "',";
                     strSQLs[1] += "FILE_EDIT_APPLY_TIME_LIMIT=" + DBCustomFunctionUse.ToDate(dtApplyTimeLimit.ToString(), false, false);
-                    strSQLs[1] += " WHERE PATIENT_ID='" + strPatientIdInTopic + "' AND VISIT_ID=" + iVisitIdInTopic;
+                    strSQLs[1] += " WHERE PATIENT_ID=@p0 AND VISIT_ID=" + iVisitIdInTopic;
                     strSQLs[1] += " AND FILE_NO=" + iMRFileNOInTopic.ToString();
 
 
-                    if (DALUse.ExecuteSqlTran(strSQLs))
+                    if (DALUse.ExecuteSqlTran(strSQLs, strPatientIdInTopic, EmrSysPubVar.getUserID(), EmrSysPubVar.getOperator(), EmrSysPubVar.getDeptCode()))
                     {
                         if (dr.Cells["apply_user_id"].Value != null)
                         {
@@ -308,12 +308,12 @@ namespace ELBEREX.MRQCWS
                 }
 
                 string strQueryMrInfo = "SELECT * FROM MR_FILE_INDEX WHERE ";
-                strQueryMrInfo += " PATIENT_ID='" + dr.Cells["PATIENT_ID"].Value.ToString() + "'";
+                strQueryMrInfo += " PATIENT_ID=@p0";
                 strQueryMrInfo += " AND VISIT_ID=" + dr.Cells["VISIT_ID"].Value.ToString();
                 strQueryMrInfo += " AND FILE_NO=" + dr.Cells["FILE_NO"].Value.ToString();
 
                 DataSet dsResult = new DataSet();
-                dsResult = DALUse.Query(strQueryMrInfo);
+                dsResult = DALUse.Query(strQueryMrInfo, dr.Cells["PATIENT_ID"].Value.ToString());
                 if (dsResult != null && dsResult.Tables.Count > 0)
                 {
                     DataRow dr1 = dsResult.Tables[0].Rows[0];
@@ -347,22 +347,22 @@ namespace ELBEREX.MRQCWS
                     string[] strSQLs = new string[2];
                     strSQLs[0] = "UPDATE MR_FILE_INDEX_EDIT_APPLY SET STATUS=1,";
                     strSQLs[0] += " APPROVE_DATE_TIME=" + DBCustomFunctionUse.ToDate(dtApproveTime.ToString(), false, false) + ",";
-                    strSQLs[0] += " APPROVE_USER_ID='" + EmrSysPubVar.getUserID() + "',";
-                    strSQLs[0] += " APPROVE_USER_NAME='" + EmrSysPubVar.getOperator() + "',";
-                    strSQLs[0] += " APPROVE_DEPT_CODE='" + EmrSysPubVar.getDeptCode() + "' ";
+                    strSQLs[0] += " APPROVE_USER_ID=@p1,";
+                    strSQLs[0] += " APPROVE_USER_NAME=@p2,";
+                    strSQLs[0] += " APPROVE_DEPT_CODE=@p3 ";
 
-                    strSQLs[0] += " WHERE PATIENT_ID='" + strPatientIdInTopic + "' AND VISIT_ID=" + iVisitIdInTopic;
+                    strSQLs[0] += " WHERE PATIENT_ID=@p0 AND VISIT_ID=" + iVisitIdInTopic;
                     strSQLs[0] += " AND FILE_NO=" + iMRFileNOInTopic.ToString() + " AND APPLY_DATE_TIME=" + DBCustomFunctionUse.ToDate(dtApplyTime.ToString(), false, false);
 
                     int iFileFlag = iMrStatus - 1;
                     strSQLs[1] = "UPDATE MR_FILE_INDEX SET FILE_EDIT_APPLY_PRIORITY=" + iMrStatus.ToString() + ",";
                     strSQLs[1] += "FILE_FLAG='" + iFileFlag.ToString() + "',";
                     strSQLs[1] += "FILE_EDIT_APPLY_TIME_LIMIT=" + DBCustomFunctionUse.ToDate(dtApplyTimeLimit.ToString(), false, false);
-                    strSQLs[1] += " WHERE PATIENT_ID='" + strPatientIdInTopic + "' AND VISIT_ID=" + iVisitIdInTopic;
+                    strSQLs[1] += " WHERE PATIENT_ID=@p0 AND VISIT_ID=" + iVisitIdInTopic;
                     strSQLs[1] += " AND FILE_NO=" + iMRFileNOInTopic.ToString();
 
 
-                    if (DALUse.ExecuteSqlTran(strSQLs))
+                    if (DALUse.ExecuteSqlTran(strSQLs, strPatientIdInTopic, EmrSysPubVar.getUserID(), EmrSysPubVar.getOperator(), EmrSysPubVar.getDeptCode()))
                     {
                         blApproved = true;
                         if (dr.Cells["apply_user_id"].Value != null)
