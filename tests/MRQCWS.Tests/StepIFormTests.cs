@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 using ELBEREX.EmrSysCom;
 using ELBEREX.EmrSysDAL;
@@ -240,7 +241,7 @@ namespace ELBEREX.MRQCWS.Tests
             try
             {
                 frmErrorCommit frm = show<frmErrorCommit>();
-                Assert.Equal(new List<string> { "E1", "E2" }, cells(frm, "dgvError", "ERROR_CODE"));
+                Assert.Equal(new List<string> { "E1", "E2" }, cells(frm, "dgvError", "ERROR_CODE").OrderBy(s => s));    //同一次发送的缺陷间无排序
                 Assert.StartsWith("甲 - ", doubleClick(frm, "dgvError", 0));
                 DataGridView dgvError = Modal.Field<DataGridView>(frm, "dgvError");
                 dgvError.ClearSelection();
