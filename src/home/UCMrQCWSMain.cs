@@ -391,7 +391,7 @@ namespace ELBEREX.MRQCWS
                         {
                             myRow["TOTAL_UNWRITETIMES"] = getDeptOnlineCountMonitor(strDeptCode);
                         }
-                        catch (Exception ex) { MessageBox.Show(ex.Message); }
+                        catch (Exception ex) { ex.ToString(); }
                         nIndex++;
                     }
                 }
