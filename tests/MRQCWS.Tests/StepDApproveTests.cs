@@ -139,8 +139,8 @@ namespace ELBEREX.MRQCWS.Tests
                 exec("insert into EMR_CATALOG_DICT values('TD','病程记录')");
                 for (int i = 1; i <= 4; i++) insertEditApply(1, i);
                 //患者ID带单引号的申请
-                exec("insert into PAT_MASTER_INDEX(PATIENT_ID,NAME) values('TD01''A','测试患者')", "insert into PAT_VISIT(PATIENT_ID,VISIT_ID) values('TD01''A',1)");
-                exec("insert into MR_FILE_INDEX(PATIENT_ID,VISIT_ID,FILE_NO,MR_CLASS) values('TD01''A',1,1,'TD')",
+                exec("insert into PAT_MASTER_INDEX(PATIENT_ID,NAME) values('TD01''A','测试患者')", "insert into PAT_VISIT(PATIENT_ID,VISIT_ID) values('TD01''A',1)",
+                    "insert into MR_FILE_INDEX(PATIENT_ID,VISIT_ID,FILE_NO,MR_CLASS) values('TD01''A',1,1,'TD')",
                     "insert into MR_FILE_INDEX_EDIT_APPLY(PATIENT_ID,VISIT_ID,FILE_NO,APPLY_DATE_TIME,APPLY_USER_ID,APPLY_DEPT_CODE,APPLY_TIME_LIMIT,STATUS)"
                     + " values('TD01''A',1,1,localtimestamp(0)-interval '1 hour','TD01','TD01','2030-01-02 03:04:05',0)");
                 using (frmMrApplyApprove frm = show(new frmMrApplyApprove()))
