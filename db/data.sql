@@ -92,7 +92,7 @@ insert into EMR_STATION_MENU (STATION_NAME, AUTHORITY, ITEM_NAME, VISIBLE, ENABL
 ('MRQCWS', 0, 'toolStripButton1死亡病病例', 1, 1);
 
 ------------------------------------------------------------------------
--- 步骤E：统计报表模板（主窗口 openReportForm 打开的每个报表编码一行；名称取自菜单，
+-- 统计报表模板（主窗口 openReportForm 打开的每个报表编码一行；名称取自菜单，
 --        列标题按 MrQCWSReportDat.fillReportDataTable 各分支填写的列；AP0102 只填序号和科室）
 ------------------------------------------------------------------------
 insert into EMR_REPORT_TEMPLET_INDEX (MR_CODE, MR_NAME, COLUMN_CAPTIONS) values

@@ -666,7 +666,7 @@ select coalesce(d.DEPT_CODE, b.DEPT_DISCHARGE_FROM) as DEPT_CODE, e.DEPT_NAME,
  where c.FILE_EDIT_APPLY_TIME_LIMIT < localtimestamp(0);
 
 ------------------------------------------------------------------------
--- 步骤E：统计报表
+-- 统计报表
 ------------------------------------------------------------------------
 
 -- 报表模板（frmEmrSysReport.setReportInfo 按 MR_CODE 读取：报表名称；列标题以逗号分隔，依次对应报表数据的列 "1".."N"）
@@ -677,7 +677,7 @@ create table EMR_REPORT_TEMPLET_INDEX (
 );
 
 ------------------------------------------------------------------------
--- 步骤C：时限监控引擎（EMRMonitor）与EMR Web服务替代件
+-- 时限监控引擎（EMRMonitor）与EMR Web服务替代件
 ------------------------------------------------------------------------
 
 -- EMR的医嘱副本（EMRMonitorModel.EmrSynchroPatOrder 经Web服务从HIS医嘱 ORDERS 同步；
@@ -707,7 +707,7 @@ create table MRQC_VISIT_ERROR_STYLE (
 );
 
 ------------------------------------------------------------------------
--- 步骤H：质控标准设置中两张成对医嘱表
+-- 质控标准设置中两张成对医嘱表
 ------------------------------------------------------------------------
 
 -- 重要医嘱质控：开出医嘱 ORDER_CODE 须同时开医嘱 VS_ORDER_CODE（frmMonitorOrderVsOrder 维护）
@@ -727,7 +727,7 @@ create table EMR_MONITOR_DIAG_VS_OPER_ORDER (
 );
 
 ------------------------------------------------------------------------
--- 步骤I：病历输出申请（医师申请打印或复制病历，质控科在 frmMrExportApplyApprove 审批；STATUS 0 未审批 1 已审批）
+-- 病历输出申请（医师申请打印或复制病历，质控科在 frmMrExportApplyApprove 审批；STATUS 0 未审批 1 已审批）
 ------------------------------------------------------------------------
 create table EMR_MR_EXPORT_APPLY (
     PATIENT_ID         varchar(50),

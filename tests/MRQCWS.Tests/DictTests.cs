@@ -7,7 +7,7 @@ using Xunit;
 
 namespace ELBEREX.MRQCWS.Tests
 {
-    public class StepHDictTests
+    public class DictTests
     {
         private static UCDictGrid grid(Form frm, string strName)
         {

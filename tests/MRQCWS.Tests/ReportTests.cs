@@ -14,9 +14,9 @@ namespace ELBEREX.MRQCWS.Tests
     /// 报表测试共用数据（前缀TE，2001年2月）：内科两份归档病历（甲级95分超期、丙级60分死亡），外科一名两次住院的手术患者，
     /// 终末评分、护理和医师缺陷、环节质控缺陷与发送、迟写病历和开放申请；结束时删除
     /// </summary>
-    public class StepEReportData : IDisposable
+    public class ReportData : IDisposable
     {
-        public StepEReportData()
+        public ReportData()
         {
             Dispose();
             DALUse.ExecuteSql(@"
@@ -66,7 +66,7 @@ insert into MR_FILE_INDEX_EDIT_APPLY (PATIENT_ID,VISIT_ID,FILE_NO,APPLY_DATE_TIM
         }
     }
 
-    public class StepEReportTests : IClassFixture<StepEReportData>
+    public class ReportTests : IClassFixture<ReportData>
     {
         private static readonly DateTime m_dtStart = new DateTime(2001, 2, 1);
 

@@ -11,9 +11,9 @@ using Xunit;
 namespace ELBEREX.MRQCWS.Tests
 {
     /// <summary>
-    /// 步骤F：病历浏览（frmPatientEMRView）工具栏上的质控工作
+    /// 病历浏览（frmPatientEMRView）工具栏上的质控工作
     /// </summary>
-    public class StepFRecordTests
+    public class RecordTests
     {
         // 患者（经治医师TFD01）、一个缺陷类别及其一个缺陷项目（MIDDLE_GRADE=1 只在终末评分中出现）
         private static void insertPatient(string strPatientID, int nMiddleGrade)

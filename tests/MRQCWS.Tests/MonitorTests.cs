@@ -8,7 +8,7 @@ using Xunit;
 
 namespace ELBEREX.MRQCWS.Tests
 {
-    public class StepCMonitorTests
+    public class MonitorTests
     {
         // UCMrQCWSMain.getPatientListDataTable 的“超时书写病历次数”
         private const string m_strTimeOutSQL = "select count(*) from emr_online_monitor where leave_time>0 and (((COMPLETED_DATE is null) and (end_date<localtimestamp(0))) or ((COMPLETED_DATE is not null) and (end_date<completed_date))) and PATIENT_ID=";

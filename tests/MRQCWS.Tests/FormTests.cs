@@ -8,7 +8,7 @@ using Xunit;
 
 namespace ELBEREX.MRQCWS.Tests
 {
-    public class StepIFormTests
+    public class FormTests
     {
         private static readonly string[] m_strTables = { "PAT_MASTER_INDEX", "PAT_VISIT", "PATS_IN_HOSPITAL", "MR_FILE_INDEX",
             "EMR_MR_EXPORT_APPLY", "EMR_ERROR_DETAIL_MASTER", "EMR_ERROR_DETAIL" };

@@ -9,9 +9,9 @@ using Xunit;
 namespace ELBEREX.MRQCWS.Tests
 {
     /// <summary>
-    /// 步骤J：主窗口
+    /// 主窗口
     /// </summary>
-    public class StepJMainTests
+    public class MainTests
     {
         private static string single(string strSQL)
         {

@@ -8,7 +8,7 @@ using Xunit;
 
 namespace ELBEREX.MRQCWS.Tests
 {
-    public class StepDApproveTests
+    public class ApproveTests
     {
         private static readonly string[] s_tables = { "PAT_MASTER_INDEX", "PAT_VISIT", "MR_FILE_INDEX", "MR_FILE_INDEX_EDIT_APPLY",
             "MR_FILE_INDEX_CALLBACK", "MR_FILE_INDEX_CALLBACK_STATUS", "MR_ON_LINE", "MR_ON_LINE_COMMIT", "EMR_MR_VIP_APPLY",

@@ -10,9 +10,9 @@ using Xunit;
 namespace ELBEREX.MRQCWS.Tests
 {
     /// <summary>
-    /// 步骤G：主窗口的患者选项卡
+    /// 主窗口的患者选项卡
     /// </summary>
-    public class StepGTabTests
+    public class TabTests
     {
         // 科室TG01下的一位患者：strVisit为PAT_VISIT的其余列（列名,值）
         private static void insertPatient(string strPatientID, string strVisitColumns, string strVisitValues, bool blInHospital, string strCondition)
