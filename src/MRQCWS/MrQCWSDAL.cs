@@ -95,13 +95,13 @@ namespace ELBEREX.MRQCWS
             }
             else
             {
-                int nFirstCourseCount;
-                nFirstCourseCount = 0;
-                if (int.TryParse(obResult.ToString(), out nFirstCourseCount) == false)
+                int nAdmissionRecordCount;
+                nAdmissionRecordCount = 0;
+                if (int.TryParse(obResult.ToString(), out nAdmissionRecordCount) == false)
                 {
-                    nFirstCourseCount = 0;
+                    nAdmissionRecordCount = 0;
                 }
-                if (nFirstCourseCount < 1)
+                if (nAdmissionRecordCount < 1)
                 {
                     if (strMessage.Length > 0)
                     {
@@ -148,13 +148,13 @@ namespace ELBEREX.MRQCWS
             }
             else
             {
-                int nFirstPageGradeCount;
-                nFirstPageGradeCount = 0;
-                if (int.TryParse(obResult.ToString(), out nFirstPageGradeCount) == false)
+                int nFirstCourseCount;
+                nFirstCourseCount = 0;
+                if (int.TryParse(obResult.ToString(), out nFirstCourseCount) == false)
                 {
-                    nFirstPageGradeCount = 0;
+                    nFirstCourseCount = 0;
                 }
-                if (nFirstPageGradeCount < 1)
+                if (nFirstCourseCount < 1)
                 {
                     if (strMessage.Length > 0)
                     {
@@ -491,13 +491,13 @@ namespace ELBEREX.MRQCWS
             }
             else
             {
-                int nFirstCourseCount;
-                nFirstCourseCount = 0;
-                if (int.TryParse(obResult.ToString(), out nFirstCourseCount) == false)
+                int nAdmissionRecordCount;
+                nAdmissionRecordCount = 0;
+                if (int.TryParse(obResult.ToString(), out nAdmissionRecordCount) == false)
                 {
-                    nFirstCourseCount = 0;
+                    nAdmissionRecordCount = 0;
                 }
-                if (nFirstCourseCount < 1)
+                if (nAdmissionRecordCount < 1)
                 {
                     if (strMessage.Length > 0)
                     {
@@ -541,13 +541,13 @@ namespace ELBEREX.MRQCWS
             }
             else
             {
-                int nFirstPageGradeCount;
-                nFirstPageGradeCount = 0;
-                if (int.TryParse(obResult.ToString(), out nFirstPageGradeCount) == false)
+                int nFirstCourseCount;
+                nFirstCourseCount = 0;
+                if (int.TryParse(obResult.ToString(), out nFirstCourseCount) == false)
                 {
-                    nFirstPageGradeCount = 0;
+                    nFirstCourseCount = 0;
                 }
-                if (nFirstPageGradeCount < 1)
+                if (nFirstCourseCount < 1)
                 {
                     if (strMessage.Length > 0)
                     {
