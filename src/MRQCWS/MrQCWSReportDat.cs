@@ -892,8 +892,8 @@ namespace ELBEREX.MRQCWS
                                     int iOpCount = 0;
                                     int iOpDays = 0;
                                     int iNullCost = 0;
-                                    int iNullDays = 0;
-                                    int iGradeCount = 0;
+                                    int iErrorMrCount = 0;
+                                    int iDelayMrCount = 0;
                                     int iDelayCount = 0;
                                     int iDelayDeathCount = 0;
                                     string strConfig = "SELECT MR_DELAY_DAYS,MR_DEATH_DELAY_DAYS FROM HOSPITAL_CONFIG";
@@ -946,7 +946,7 @@ namespace ELBEREX.MRQCWS
                                         {
                                             if (Convert.ToDecimal(drSub["MR_SCORE"].ToString()) <= 90)
                                             {
-                                                iNullDays++;
+                                                iErrorMrCount++;
                                             }
                                         }
                                         //迟交病历
@@ -956,14 +956,14 @@ namespace ELBEREX.MRQCWS
                                             {
                                                 if (Convert.ToInt32(drSub["PAPER_MR_OFFSET_DAYS"].ToString()) > iDelayDeathCount)
                                                 {
-                                                    iGradeCount++;
+                                                    iDelayMrCount++;
                                                 }
                                             }
                                             else //一般病历
                                             {
                                                 if (Convert.ToInt32(drSub["PAPER_MR_OFFSET_DAYS"].ToString()) > iDelayCount)
                                                 {
-                                                    iGradeCount++;
+                                                    iDelayMrCount++;
                                                 }
                                             }
                                         }
@@ -978,8 +978,8 @@ namespace ELBEREX.MRQCWS
                                     {
                                         drReport[iFiled[11]] = Math.Round(dCost / (dtOn.Rows.Count - iNullCost), 2);
                                     }
-                                    drReport[iFiled[12]] = iNullDays;
-                                    drReport[iFiled[13]] = iGradeCount;
+                                    drReport[iFiled[12]] = iErrorMrCount;
+                                    drReport[iFiled[13]] = iDelayMrCount;
                                     drReport[iFiled[14]] = iNullCost;
 
                                     if (drReport[iFiled[2]] != DBNull.Value)//1出院人数
@@ -1064,8 +1064,8 @@ namespace ELBEREX.MRQCWS
                                     int iOpCount = 0;
                                     int iOpDays = 0;
                                     int iNullCost = 0;
-                                    int iNullDays = 0;
-                                    int iGradeCount = 0;
+                                    int iErrorMrCount = 0;
+                                    int iDelayMrCount = 0;
                                     int iDelayCount = 0;
                                     int iDelayDeathCount = 0;
                                     string strConfig = "SELECT MR_DELAY_DAYS,MR_DEATH_DELAY_DAYS FROM HOSPITAL_CONFIG";
@@ -1118,7 +1118,7 @@ namespace ELBEREX.MRQCWS
                                         {
                                             if (Convert.ToDecimal(drSub["MR_SCORE"].ToString()) <= 90)
                                             {
-                                                iNullDays++;
+                                                iErrorMrCount++;
                                             }
                                         }
                                         //迟交病历
@@ -1128,14 +1128,14 @@ namespace ELBEREX.MRQCWS
                                             {
                                                 if (Convert.ToInt32(drSub["PAPER_MR_OFFSET_DAYS"].ToString()) > iDelayDeathCount)
                                                 {
-                                                    iGradeCount++;
+                                                    iDelayMrCount++;
                                                 }
                                             }
                                             else
                                             {
                                                 if (Convert.ToInt32(drSub["PAPER_MR_OFFSET_DAYS"].ToString()) > iDelayCount)
                                                 {
-                                                    iGradeCount++;
+                                                    iDelayMrCount++;
                                                 }
                                             }
                                         }
@@ -1150,8 +1150,8 @@ namespace ELBEREX.MRQCWS
                                     {
                                         drReport[iFiled[12]] = Math.Round(dCost / (dtDoc.Rows.Count - iNullCost), 2);
                                     }
-                                    drReport[iFiled[13]] = iNullDays;
-                                    drReport[iFiled[14]] = iGradeCount;
+                                    drReport[iFiled[13]] = iErrorMrCount;
+                                    drReport[iFiled[14]] = iDelayMrCount;
                                     drReport[iFiled[15]] = iNullCost;
                                     break;
                                 }
