@@ -452,7 +452,7 @@ namespace ELBEREX.MRQCWS
         }
         int getPatientOnlineCountMonitor(string strPatientID, int nVisitID)
         {
-            int nFinishedCount = 0;
+            int nUnfinishedCount = 0;
             //获取患者监控时限
             DataTable dataTable = EMRMonitorDAL.getPatientOnlineCountMonitor(strPatientID, nVisitID, "");  //获取患者监控时段
             if (dataTable.Rows.Count > 0)
@@ -485,12 +485,12 @@ namespace ELBEREX.MRQCWS
                     myRow["UNFINISHED_WRITE_TIMES"] = Convert.ToInt32(myRow["TOTAL_WRITE_TIMES"].ToString()) - Convert.ToInt32(myRow["FINISHED_WRITE_TIMES"].ToString());
                     if (Convert.ToInt32(myRow["UNFINISHED_WRITE_TIMES"].ToString()) > 0)
                     {
-                        nFinishedCount += Convert.ToInt32(myRow["UNFINISHED_WRITE_TIMES"].ToString());
+                        nUnfinishedCount += Convert.ToInt32(myRow["UNFINISHED_WRITE_TIMES"].ToString());
                     }
                     i += 1;
                 }
             }
-            return nFinishedCount;
+            return nUnfinishedCount;
         }
         DataTable getPatientListDataTable()
         {
@@ -546,10 +546,10 @@ namespace ELBEREX.MRQCWS
                 foreach (DataRow myRow in dataTable.Rows)
                 {
                     frmPro.setPos(nIndex);
-                    string strDeptCode = myRow["BED_NO"].ToString();
+                    string strValue = myRow["BED_NO"].ToString();
                     //病床号显示
-                    if (strDeptCode.Length > 0)
-                        myRow["BED_LABEL"] = EmrSysPubFunction.getBedLabelByWard(Convert.ToInt32(strDeptCode), myRow["ward_code"].ToString());
+                    if (strValue.Length > 0)
+                        myRow["BED_LABEL"] = EmrSysPubFunction.getBedLabelByWard(Convert.ToInt32(strValue), myRow["ward_code"].ToString());
 
                     else myRow["BED_LABEL"] = "已出院";
                     //自动获取诊断记录
@@ -559,8 +559,8 @@ namespace ELBEREX.MRQCWS
                     //患者住院天数
                     TimeSpan tsDiff;
                     tsDiff = EmrSysPubFunction.getServerNow() - DateTime.Parse(myRow["ADMISSION_DATE_TIME"].ToString());
-                    strDeptCode = myRow["DISCHARGE_DATE_TIME"].ToString();
-                    if (strDeptCode.Length > 0)
+                    strValue = myRow["DISCHARGE_DATE_TIME"].ToString();
+                    if (strValue.Length > 0)
                     {
                         tsDiff = DateTime.Parse(myRow["DISCHARGE_DATE_TIME"].ToString()) - DateTime.Parse(myRow["ADMISSION_DATE_TIME"].ToString());
                     }
@@ -569,20 +569,20 @@ namespace ELBEREX.MRQCWS
                         myRow["InHospitalDays"] = tsDiff.Days;
                     }
                     //显示界面简化
-                    strDeptCode = myRow["REQUEST_DOCTOR_ID"].ToString();
-                    if (strDeptCode.Length > 0)
+                    strValue = myRow["REQUEST_DOCTOR_ID"].ToString();
+                    if (strValue.Length > 0)
                     {
-                        myRow["REQUEST_DOCTOR_ID"] = EmrSysPubFunction.getUserName(strDeptCode, false);
+                        myRow["REQUEST_DOCTOR_ID"] = EmrSysPubFunction.getUserName(strValue, false);
                     }
-                    strDeptCode = myRow["PARENT_DOCTOR_ID"].ToString();
-                    if (strDeptCode.Length > 0)
+                    strValue = myRow["PARENT_DOCTOR_ID"].ToString();
+                    if (strValue.Length > 0)
                     {
-                        myRow["PARENT_DOCTOR_ID"] = EmrSysPubFunction.getUserName(strDeptCode, false);
+                        myRow["PARENT_DOCTOR_ID"] = EmrSysPubFunction.getUserName(strValue, false);
                     }
-                    strDeptCode = myRow["SUPER_DOCTOR_ID"].ToString();
-                    if (strDeptCode.Length > 0)
+                    strValue = myRow["SUPER_DOCTOR_ID"].ToString();
+                    if (strValue.Length > 0)
                     {
-                        myRow["SUPER_DOCTOR_ID"] = EmrSysPubFunction.getUserName(strDeptCode, false);
+                        myRow["SUPER_DOCTOR_ID"] = EmrSysPubFunction.getUserName(strValue, false);
                     }
                     //创建患者时限监控
                     s_pat_info patient = new s_pat_info();
@@ -695,10 +695,10 @@ namespace ELBEREX.MRQCWS
                     }
                     if (m_bIsShowMaZui)
                     {
-                        strDeptCode = FunGetShowMaZui(myRow["PATIENT_ID"].ToString(), Convert.ToInt32(myRow["VISIT_ID"].ToString()));
-                        myRow["SHOW_MAZUI_1"] = strDeptCode;
-                        myRow["SHOW_MAZUI_2"] = strDeptCode;
-                        myRow["SHOW_MAZUI_3"] = strDeptCode;
+                        strValue = FunGetShowMaZui(myRow["PATIENT_ID"].ToString(), Convert.ToInt32(myRow["VISIT_ID"].ToString()));
+                        myRow["SHOW_MAZUI_1"] = strValue;
+                        myRow["SHOW_MAZUI_2"] = strValue;
+                        myRow["SHOW_MAZUI_3"] = strValue;
                     }
                     //质控医师修改病历份数
                     if (m_bMrqcModifyNum)
@@ -779,8 +779,7 @@ namespace ELBEREX.MRQCWS
                 if (objTablePatientList != null)
                 {
                     dgvPatientList.DataSource = objTablePatientList.DefaultView;
-                    DataView dataView = objTablePatientList.DefaultView;
-                    dataView.Sort = "BED_LABEL ASC";
+                    objTablePatientList.DefaultView.Sort = "BED_LABEL ASC";
                 }
                 btnPatientScore.Visible = true;
                 btnMonitorCheck.Visible = true;
@@ -810,8 +809,7 @@ namespace ELBEREX.MRQCWS
                 if (objTablePatientList != null)
                 {
                     dgvPatientList.DataSource = objTablePatientList.DefaultView;
-                    DataView dataView = objTablePatientList.DefaultView;
-                    dataView.Sort = "BED_LABEL ASC";
+                    objTablePatientList.DefaultView.Sort = "BED_LABEL ASC";
                 }
             }
             else
@@ -1001,8 +999,7 @@ namespace ELBEREX.MRQCWS
             if (objTablePatientList != null)
             {
                 dgvPatientList.DataSource = objTablePatientList.DefaultView;
-                DataView dataView = objTablePatientList.DefaultView;
-                dataView.Sort = "BED_LABEL ASC";
+                objTablePatientList.DefaultView.Sort = "BED_LABEL ASC";
             }
             btnPatientScore.Visible = true;
             btnMonitorCheck.Visible = true;
