@@ -67,9 +67,9 @@ namespace ELBEREX.MRQCWS
                 }
 
             dtpEnd.Value = DateTime.Now;
-            DateTime dtNow = DateTime.Today;
-            dtNow = dtNow.AddDays(0 - iStartTimeSeg);
-            dtpStart.Value = dtNow;
+            DateTime dtStart = DateTime.Today;
+            dtStart = dtStart.AddDays(0 - iStartTimeSeg);
+            dtpStart.Value = dtStart;
 
             dgvMrOpenApply.RegisterExistHeaderColumn();
 

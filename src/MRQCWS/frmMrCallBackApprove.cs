@@ -311,7 +311,7 @@ namespace ELBEREX.MRQCWS
             {
                 return;
             }
-            bool blResult = false;
+            bool blFailed = false;
             string strTemp = "select SETTINGVALUE from goal_setting_table where SETTINGID='20091204P001'";
             object oTemp = EmrSysDAL.DALUse.GetSingle(strTemp);
             bool blTemp = false;
@@ -402,12 +402,12 @@ namespace ELBEREX.MRQCWS
                     }
                     else
                     {
-                        blResult = true;
+                        blFailed = true;
                         break;
                     }
                 }
             }
-            if (blResult)
+            if (blFailed)
             {
                 MessageBox.Show("审批失败！");
             }
