@@ -1391,7 +1391,7 @@ namespace ELBEREX.MRQCWS
             { 
                 if (drow["ErrorCount"] != DBNull.Value && drow["ErrorCount"].ToString().Trim().Length > 0)
                 {
-                    nCount += Convert.ToInt32(drow["ErrorCount"].ToString().ToString());
+                    nCount += Convert.ToInt32(drow["ErrorCount"].ToString());
                 }
             }
 

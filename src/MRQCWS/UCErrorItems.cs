@@ -377,7 +377,6 @@
 
         private void dgvErrorItem_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
-            int nColIdx = e.ColumnIndex;
             int nRowIdx = e.RowIndex;
             if (nRowIdx < 0) return;
             DataGridViewRow dgvRows = this.dgvErrorItem.Rows[nRowIdx];

@@ -356,7 +356,6 @@ namespace ELBEREX.MRQCWS
         private void dgvPatientList_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
             int i = e.RowIndex;
-            int j = e.ColumnIndex;
             if (i < 0)
             {
                 return;

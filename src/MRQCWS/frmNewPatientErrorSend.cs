@@ -87,8 +87,8 @@ namespace ELBEREX.MRQCWS
             object obj = DALUse.GetSingle(strSQL);
             if (obj!=null)
             {
-                int blResult = Convert.ToInt32(obj);
-                if (blResult.Equals(1))
+                int nResult = Convert.ToInt32(obj);
+                if (nResult.Equals(1))
                 { 
                     blErrorMessText = true;
                     objTableErrorItems.Columns.Add("ERROR_TEXT",typeof(string));
@@ -101,8 +101,8 @@ namespace ELBEREX.MRQCWS
             obj = DALUse.GetSingle(strSQL);
             if (obj != null)
             {
-                int blResult = Convert.ToInt32(obj);
-                if (blResult.Equals(1))
+                int nResult = Convert.ToInt32(obj);
+                if (nResult.Equals(1))
                 {
                     blMRCATALOG_MR = true;
                 }
